@@ -1,4 +1,4 @@
-using RNGClassLibrary;
+using LORVENEXClassLibrary;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -19,11 +19,11 @@ namespace SoldaFen.ContextClass
         }
 
 
-        public DbSet<RNGClassLibrary.ProductionUnitMaster> User { get; set; }
+        public DbSet<LORVENEXClassLibrary.ProductionUnitMaster> User { get; set; }
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            modelBuilder.Entity<RNGClassLibrary.ProductionUnitMaster>().MapToStoredProcedures();
+            modelBuilder.Entity<LORVENEXClassLibrary.ProductionUnitMaster>().MapToStoredProcedures();
         }
 
 

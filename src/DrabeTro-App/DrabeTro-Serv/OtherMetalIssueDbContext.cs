@@ -18,11 +18,11 @@ namespace SoldaFen.ContextClass
         }
 
 
-        public DbSet<RNGClassLibrary.OtherMetalIssue> User { get; set; }
+        public DbSet<LORVENEXClassLibrary.OtherMetalIssue> User { get; set; }
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            modelBuilder.Entity<RNGClassLibrary.OtherMetalIssue>().MapToStoredProcedures();
+            modelBuilder.Entity<LORVENEXClassLibrary.OtherMetalIssue>().MapToStoredProcedures();
         }
 
 
@@ -166,12 +166,12 @@ namespace SoldaFen.ContextClass
             }
         }
 
-        public virtual List<RNGClassLibrary.OtherMetalIssue> OtherMetalIssue_GetAll(int MetalIssueId)
+        public virtual List<LORVENEXClassLibrary.OtherMetalIssue> OtherMetalIssue_GetAll(int MetalIssueId)
         {
             SqlParameter pMetalIssueId = new SqlParameter("pMetalIssueId", MetalIssueId);
 
 
-            return this.Database.SqlQuery<RNGClassLibrary.OtherMetalIssue>("Sp_OtherMeatlIssue_GetAll @pMetalIssueId", pMetalIssueId).ToList();
+            return this.Database.SqlQuery<LORVENEXClassLibrary.OtherMetalIssue>("Sp_OtherMeatlIssue_GetAll @pMetalIssueId", pMetalIssueId).ToList();
         }
         #endregion
 

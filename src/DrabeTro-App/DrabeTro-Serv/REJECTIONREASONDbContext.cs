@@ -17,11 +17,11 @@ namespace SoldaFen.ContextClass
             this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["RNGConnectionStrings"].ConnectionString;
         }
         
-        public DbSet<RNGClassLibrary.REJECTIONREASON> User { get; set; }
+        public DbSet<LORVENEXClassLibrary.REJECTIONREASON> User { get; set; }
         
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            modelBuilder.Entity<RNGClassLibrary.REJECTIONREASON>().MapToStoredProcedures();
+            modelBuilder.Entity<LORVENEXClassLibrary.REJECTIONREASON>().MapToStoredProcedures();
         }
 
 
@@ -133,12 +133,12 @@ namespace SoldaFen.ContextClass
             }
         }
 
-        public virtual List<RNGClassLibrary.REJECTIONREASON> REJECTIONREASON_GetAll(int RejectionReasionId)
+        public virtual List<LORVENEXClassLibrary.REJECTIONREASON> REJECTIONREASON_GetAll(int RejectionReasionId)
         {
             
             SqlParameter pRejectionReasionId = new SqlParameter("pRejectionReasionId", RejectionReasionId);
 
-            return this.Database.SqlQuery<RNGClassLibrary.REJECTIONREASON>("Sp_Rejectionreason_GetAll @pRejectionReasionId", pRejectionReasionId).ToList();
+            return this.Database.SqlQuery<LORVENEXClassLibrary.REJECTIONREASON>("Sp_Rejectionreason_GetAll @pRejectionReasionId", pRejectionReasionId).ToList();
         }
         #endregion
     }

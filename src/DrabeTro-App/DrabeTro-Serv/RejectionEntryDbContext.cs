@@ -17,11 +17,11 @@ namespace SoldaFen.ContextClass
             this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["RNGConnectionStrings"].ConnectionString;
         }
         
-        public DbSet<RNGClassLibrary.RejectionEntry> User { get; set; }
+        public DbSet<LORVENEXClassLibrary.RejectionEntry> User { get; set; }
         
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            modelBuilder.Entity<RNGClassLibrary.RejectionEntry>().MapToStoredProcedures();
+            modelBuilder.Entity<LORVENEXClassLibrary.RejectionEntry>().MapToStoredProcedures();
         }
 
 
@@ -175,36 +175,36 @@ namespace SoldaFen.ContextClass
             }
         }
 
-        public virtual List<RNGClassLibrary.RejectionEntry> RejectionEntry_GetAll(int Rejection_Id)
+        public virtual List<LORVENEXClassLibrary.RejectionEntry> RejectionEntry_GetAll(int Rejection_Id)
         {
             
             SqlParameter pRejection_Id = new SqlParameter("pRejection_Id", Rejection_Id);
 
-            return this.Database.SqlQuery<RNGClassLibrary.RejectionEntry>("Sp_RejectionEntry_GetAll @pRejection_Id", pRejection_Id).ToList();
+            return this.Database.SqlQuery<LORVENEXClassLibrary.RejectionEntry>("Sp_RejectionEntry_GetAll @pRejection_Id", pRejection_Id).ToList();
         }
-        public virtual List<RNGClassLibrary.RejectionEntry> RejectionEntryget_GetAll(int Rejection_Id)
+        public virtual List<LORVENEXClassLibrary.RejectionEntry> RejectionEntryget_GetAll(int Rejection_Id)
         {
             
             SqlParameter pRejection_Id = new SqlParameter("pRejection_Id", Rejection_Id);
 
 
-            return this.Database.SqlQuery<RNGClassLibrary.RejectionEntry>("Sp_RejectionEntryget_GetAll @pRejection_Id", pRejection_Id).ToList();
+            return this.Database.SqlQuery<LORVENEXClassLibrary.RejectionEntry>("Sp_RejectionEntryget_GetAll @pRejection_Id", pRejection_Id).ToList();
         }
-        public virtual List<RNGClassLibrary.RejactionentryOne> RejectionEntryMainid_GetAll(int Mainid)
+        public virtual List<LORVENEXClassLibrary.RejactionentryOne> RejectionEntryMainid_GetAll(int Mainid)
         {
 
             SqlParameter pMainId = new SqlParameter("@pMainId", Mainid);
 
 
-            return this.Database.SqlQuery<RNGClassLibrary.RejactionentryOne>("Sp_RejectionEntryMainid_GetAll @pMainId", pMainId).ToList();
+            return this.Database.SqlQuery<LORVENEXClassLibrary.RejactionentryOne>("Sp_RejectionEntryMainid_GetAll @pMainId", pMainId).ToList();
         }
-        public virtual List<RNGClassLibrary.RejectionEntry> Sp_RejectionEntrysingle_GetAll(int Rejection_Id)
+        public virtual List<LORVENEXClassLibrary.RejectionEntry> Sp_RejectionEntrysingle_GetAll(int Rejection_Id)
         {
 
             SqlParameter pRejection_Id = new SqlParameter("@pRejection_Id", Rejection_Id);
 
 
-            return this.Database.SqlQuery<RNGClassLibrary.RejectionEntry>("Sp_RejectionEntrysingle_GetAll @pRejection_Id", pRejection_Id).ToList();
+            return this.Database.SqlQuery<LORVENEXClassLibrary.RejectionEntry>("Sp_RejectionEntrysingle_GetAll @pRejection_Id", pRejection_Id).ToList();
         }
         #endregion
     }

@@ -15,7 +15,7 @@ namespace SoldaFen.ContextClass
     {
         public FettlingProductionDbContext() : base()
         {
-            Database.SetInitializer<ShortMachineProductionDbContext>(null);
+            Database.SetInitializer<FettlingProductionDbContext>(null);
             Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
 

@@ -1,4 +1,4 @@
-using CaltaDex;
+using LORVENEXClassLibrary;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -650,7 +650,7 @@ namespace SoldaFen.ContextClass
                                     SqlParameter param27s = new SqlParameter("pSorelMetal", salesFuranceLogSheetIRN2.SorelMetal);
 
 
-                                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_ItemIRN2_Edit @pFuranceId,@pHeatNo,@pCuNo, @pCRCScarp,@pRiser, @pFloorMetal,@pTurning,@pRejectionScarp,@pCarburiser,@pFesilicon,@pFeSiMagnesium,@pInnoculant,@pMsScrap,@pCooper,@pFeManganase,@pOtherMetal,@pChargeInKG,@pOther1,@pOther2,@pOther3,@pOther4,@pBunchweight,@pCarbon,@pNikal,@pBoron,@pBismuthMetal,@pSorelMetal", rval2, param1s, param2s, param3s, param4s, param5s, param6s, param7s, param8s, param9s, param10s, param11s, param12s, param13s, param14s, param15s, param16s, param17s, param18s, param19s, param20s, param21s, param22s, param23s, param24s, param25s, param26s, param27s);
+                                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_FuranceLogSheetIRN2_AddNew @pFuranceId,@pHeatNo,@pCuNo, @pCRCScarp,@pRiser, @pFloorMetal,@pTurning,@pRejectionScarp,@pCarburiser,@pFesilicon,@pFeSiMagnesium,@pInnoculant,@pMsScrap,@pCooper,@pFeManganase,@pOtherMetal,@pChargeInKG,@pNikal,@pBoron,@pBismuthMetal,@pSorelMetal", rval2, param1s, param2s, param3s, param4s, param5s, param6s, param7s, param8s, param9s, param10s, param11s, param12s, param13s, param14s, param15s, param16s, param17s, param18s, param19s, param20s, param21s, param22s, param23s, param24s, param25s, param26s, param27s);
 
                                     return_Value = Convert.ToInt32(rval2.Value);
                                     if (return_Value < 0)
@@ -701,7 +701,8 @@ namespace SoldaFen.ContextClass
                                     SqlParameter param28s = new SqlParameter("pBoron", irn2.Boron);
                                     SqlParameter param29s = new SqlParameter("pBismuthMetal", irn2.BismuthMetal);
                                     SqlParameter param30s = new SqlParameter("pSorelMetal", irn2.SorelMetal);
-                                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_ItemIRN2_Edit @pItemIRN2_ID,@pFuranceId,@pItemId,@pItemValue, @pHeatNo,@pCUNo,@pRemarks,@pCRCScarp,@pRiser,@pFloorMetal,@pTurning,@pRejectionScarp,@pCarburiser,@pFERROSILICON,@pFeSiMagnesium,@pInnoculant,@pMsScrap,@pCooper,@pFeManganase,@pOtherMetal,@pChargeInKG,@pOther1,@pOther2,@pOther3,@pOther4,@pCarbon,@pNikal,@pBoron,@pBismuthMetal,@pSorelMetal", rval3, param1s, param2s, param3s, param4s, param5s, param6s, param7s, param8s, param9s, param10s, param11s, param12s, param13s, param14s, param15s, param16s, param17s, param18s, param19s, param20s, param21s, param22s, param23s, param24s, param25s, param26s, param27s, param28s, param29s, param30s);
+                                    SqlParameter param31s = new SqlParameter("pBunchweight", irn2.Bunchweight);
+                                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_ItemIRN2_Edit @pItemIRN2_ID,@pItemId,@pItemValue,@pHeatNo,@pCUNo,@pRemarks,@pCRCScarp,@pRiser,@pFloorMetal,@pTurning,@pRejectionScarp,@pCarburiser,@pFERROSILICON,@pFeSiMagnesium,@pInnoculant,@pMsScrap,@pCooper,@pFeManganase,@pOtherMetal,@pChargeInKG,@pOther1,@pOther2,@pOther3,@pOther4,@pBunchweight,@pCarbon,@pNikal,@pBoron,@pBismuthMetal,@pSorelMetal", rval3, param1s, param2s, param3s, param4s, param5s, param6s, param7s, param8s, param9s, param10s, param11s, param12s, param13s, param14s, param15s, param16s, param17s, param18s, param19s, param20s, param21s, param22s, param23s, param24s, param25s, param26s, param27s, param28s, param29s, param30s, param31s);
 
                                     return_Value = Convert.ToInt32(rval3.Value);
                                     if (return_Value < 0)
