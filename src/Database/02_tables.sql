@@ -31,7 +31,7 @@ CREATE TABLE orderitemmaster (
 
 CREATE TABLE ordermaster (
     "Order_Id" serial PRIMARY KEY,
-    "LORVENEXNo" int,
+    "LORVENEXNo" varchar,
     "CustomerName" varchar,
     "MobileNo" varchar,
     "EmailId" varchar,
@@ -833,7 +833,7 @@ RETURNS SETOF orderitemmaster LANGUAGE sql AS $$
         AND (coalesce(plorvenexno, '') = '' OR "LORVENEXNo" = plorvenexno) ORDER BY "Item_ID";
 $$;
 
-CREATE FUNCTION spOrderMaster_AddNew(pcustomername varchar, pmobileno varchar, pemailid varchar, pemailid2 varchar, pnameofprocess varchar, punit varchar, pshift varchar, ppaningfromdate timestamp, ppaningtodate timestamp, plorvenexno int, pcustomerorderno varchar, premark varchar, puserid varchar, pstatus varchar, pfinalyear varchar, pactive varchar, OUT "ReturnValue" int)
+CREATE FUNCTION spOrderMaster_AddNew(pcustomername varchar, pmobileno varchar, pemailid varchar, pemailid2 varchar, pnameofprocess varchar, punit varchar, pshift varchar, ppaningfromdate timestamp, ppaningtodate timestamp, plorvenexno varchar, pcustomerorderno varchar, premark varchar, puserid varchar, pstatus varchar, pfinalyear varchar, pactive varchar, OUT "ReturnValue" int)
 LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO ordermaster ("CustomerName", "MobileNo", "EmailId", "EmailId2", "NameOfProcess", "Unit", "Shift", "PaningFromDate", "PaningToDate", "LORVENEXNo", "CustomerOrderNo", "Remark", "UserId", "Status", "FinalYear", "Active")
@@ -842,7 +842,7 @@ BEGIN
 END;
 $$;
 
-CREATE FUNCTION spOrderMaster_Edit(porder_id int, pcustomername varchar, pmobileno varchar, pemailid varchar, pemailid2 varchar, pnameofprocess varchar, punit varchar, pshift varchar, ppaningfromdate timestamp, ppaningtodate timestamp, plorvenexno int, pcustomerorderno varchar, premark varchar, puserid varchar, pstatus varchar, pfinalyear varchar, pactive varchar, OUT "ReturnValue" int)
+CREATE FUNCTION spOrderMaster_Edit(porder_id int, pcustomername varchar, pmobileno varchar, pemailid varchar, pemailid2 varchar, pnameofprocess varchar, punit varchar, pshift varchar, ppaningfromdate timestamp, ppaningtodate timestamp, plorvenexno varchar, pcustomerorderno varchar, premark varchar, puserid varchar, pstatus varchar, pfinalyear varchar, pactive varchar, OUT "ReturnValue" int)
 LANGUAGE plpgsql AS $$
 BEGIN
     UPDATE ordermaster SET "CustomerName" = pcustomername,
@@ -866,9 +866,9 @@ BEGIN
 END;
 $$;
 
-CREATE FUNCTION spOrderMaster_GetAll(plorvenexno int)
+CREATE FUNCTION spOrderMaster_GetAll(plorvenexno varchar)
 RETURNS SETOF ordermaster LANGUAGE sql AS $$
-    SELECT * FROM ordermaster WHERE (plorvenexno = 0 OR "LORVENEXNo" = plorvenexno) ORDER BY "Order_Id";
+    SELECT * FROM ordermaster WHERE (coalesce(plorvenexno, '') = '' OR "LORVENEXNo" = plorvenexno) ORDER BY "Order_Id";
 $$;
 
 CREATE FUNCTION Sp_ItemMaster_AddNew(pdesignname varchar, ptype varchar, pmetaltype varchar, pop_stock varchar, pminimumlevel varchar, pmaxlevel varchar, pmeasurementunitname varchar, pcastweight varchar, pfinishedweight varchar, pdrawingweight varchar, pisactive varchar, puserid varchar, pfinalyear varchar, pstatus varchar, pcreateddate timestamp, ppatttenonplate varchar, pboxweight varchar, pmetalgrade varchar, prequiredhardness varchar, pitemforirn2 varchar, pmaterialtype varchar, pgalvanizeweight varchar, OUT "ReturnValue" int)

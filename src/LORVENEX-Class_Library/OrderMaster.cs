@@ -7,7 +7,7 @@ namespace LORVENEXClassLibrary
     {
         [Key]
         public int Order_Id { get; set; }
-        public int LORVENEXNo { get; set; }
+        public string LORVENEXNo { get; set; }
         public string CustomerName { get; set; }
         public string MobileNo { get; set; }
         public string EmailId { get; set; }

@@ -187,6 +187,7 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
         var old = BitConverter.GetBytes(txId);
         if (request == 5)
         {
+            if (tx != null) await tx.RollbackAsync(); // one transaction a connection: a stale one ends here
             tx = await pg!.BeginTransactionAsync();
             txId++;
             w.EnvChange(8, [8, .. BitConverter.GetBytes(txId)], [0]);
@@ -232,7 +233,9 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
 
     async Task Execute(string text, List<Param> parameters, List<Param> outputs, TokenWriter w, byte doneToken)
     {
-        var cmd = new NpgsqlCommand { Connection = pg, Transaction = tx };
+        // A call outside a transaction runs in one of its own, so that the cursors it returns can be fetched.
+        await using var local = tx == null ? await pg!.BeginTransactionAsync() : null;
+        var cmd = new NpgsqlCommand { Connection = pg, Transaction = tx ?? local };
         var m = Call.Match(text);
         var argList = m.Success ? m.Groups[3].Value.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries) : [];
         if (m.Success && argList.All(a => Arg.IsMatch(a)) && !Regex.IsMatch(m.Groups[2].Value, "^(select|insert|update|delete|with|set|begin|commit|rollback)$", RegexOptions.IgnoreCase))
@@ -268,6 +271,7 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
                             row[reader.GetName(i)] = reader.IsDBNull(i) ? null : reader.GetValue(i);
                 foreach (var o in outputs)
                     w.ReturnValue(o, row.GetValueOrDefault(o.Name.TrimStart('@')));
+                if (local != null) await local.CommitAsync();
                 return;
             }
             var cursors = new List<string>();
@@ -277,10 +281,11 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
             }
             foreach (var cursor in cursors)
             {
-                await using var fetch = new NpgsqlCommand($"FETCH ALL FROM \"{cursor}\"", pg, tx);
+                await using var fetch = new NpgsqlCommand($"FETCH ALL FROM \"{cursor}\"", pg, tx ?? local);
                 await using var reader = await fetch.ExecuteReaderAsync();
                 await SendResult(reader, w, doneToken, []);
             }
+            if (local != null) await local.CommitAsync();
         }
         catch (PostgresException ex)
         {
