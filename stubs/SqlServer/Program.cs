@@ -309,7 +309,7 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
                 for (int i = 0; i < reader.FieldCount; i++) cursors.Add(reader.GetString(i));
             return;
         }
-        var columns = schema.Select(c => (c.ColumnName, TdsType(c.DataTypeName), (object?)(c.NumericScale ?? 6))).ToList();
+        var columns = schema.Select(c => (c.ColumnName, TdsType(c.DataTypeName ?? ""), (object?)(c.NumericScale ?? 6))).ToList();
         w.ColMetadata(columns);
         long count = 0;
         while (await reader.ReadAsync())

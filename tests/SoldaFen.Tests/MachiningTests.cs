@@ -38,6 +38,12 @@ namespace SoldaFen.Tests
             var ids = Jobs.Crud(production, "ShortMachineProduction_AddNew", "ShortMachineProduction_Edit", "ShortMachineProduction_GetAll", "Id");
             Jobs.Crud(production, "ShortMachineProductionone_AddNew", "ShortMachineProductionone_Edit", "ShortMachineProductionOne_GetAll", "Id", "ShortMachineProductionId", ids[0]);
             Assert.Equal(2, production.ShortMachineProductionOne_GetAll(0, ids[0]).Count);
+
+            // A database error comes back as the call's error text, and the row is not stored.
+            string error = null;
+            Assert.Equal(-1, production.ShortMachineProductionone_AddNew(ids[0], "V", "M", "I", 1e20m, 1, 1, "P", ref error));
+            Assert.Contains("numeric field overflow", error);
+            Assert.Equal(2, production.ShortMachineProductionOne_GetAll(0, ids[0]).Count);
         }
 
         [Fact]
