@@ -29,7 +29,6 @@ record Param(string Name, bool Output, byte[] TypeInfo, byte Type, object? Value
 
 class TdsSession(TcpClient client, string pgHost, string pgPort)
 {
-    static readonly byte[] Collation = [0x09, 0x04, 0xD0, 0x00, 0x34];
     readonly NetworkStream stream = client.GetStream();
     NpgsqlConnection? pg;
     NpgsqlTransaction? tx;
@@ -156,7 +155,7 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
             return false;
         }
         w.EnvChange(1, TokenWriter.BVarChar(database), TokenWriter.BVarChar("master"));
-        w.EnvChange(7, [(byte)Collation.Length, .. Collation], [0]);
+        w.EnvChange(7, [(byte)TokenWriter.Collation.Length, .. TokenWriter.Collation], [0]);
         w.EnvChange(4, TokenWriter.BVarChar(packetSize.ToString()), TokenWriter.BVarChar("4096"));
         w.LoginAck();
         w.Done(0xFD, 0, 0);
@@ -171,8 +170,9 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
         if (sql.Contains("serverproperty", StringComparison.OrdinalIgnoreCase))
         {
             // What EF asks of the server itself: the engine edition of a plain SQL Server (3)
-            w.ColMetadata([("", (byte)0x26, (object?)4)]);
-            w.Row([(0x26, (object?)3)]);
+            List<(string, byte, int)> column = [("", 0x26, 4)];
+            w.ColMetadata(column);
+            w.Row(column, [3]);
             w.Done(0xFD, 0x10, 1);
             return;
         }
@@ -309,15 +309,14 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
                 for (int i = 0; i < reader.FieldCount; i++) cursors.Add(reader.GetString(i));
             return;
         }
-        var columns = schema.Select(c => (c.ColumnName, TdsType(c.DataTypeName ?? ""), (object?)(c.NumericScale ?? 6))).ToList();
+        var columns = schema.Select(c => (c.ColumnName, TdsType(c.DataTypeName ?? ""), c.NumericScale ?? 6)).ToList();
         w.ColMetadata(columns);
         long count = 0;
         while (await reader.ReadAsync())
         {
-            var values = new List<(byte, object?)>();
-            for (int i = 0; i < reader.FieldCount; i++)
-                values.Add((columns[i].Item2, reader.IsDBNull(i) ? null : (reader.GetValue(i), columns[i].Item3)));
-            w.Row(values);
+            var values = new object?[reader.FieldCount];
+            for (int i = 0; i < values.Length; i++) values[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
+            w.Row(columns, values);
             count++;
         }
         w.Done(doneToken, 0x10, count);
@@ -428,6 +427,7 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
 
 class TokenWriter
 {
+    public static readonly byte[] Collation = [0x09, 0x04, 0xD0, 0x00, 0x34];
     readonly MemoryStream ms = new();
     public byte[] ToArray() => ms.ToArray();
     void U16(int v) { ms.WriteByte((byte)v); ms.WriteByte((byte)(v >> 8)); }
@@ -482,20 +482,21 @@ class TokenWriter
 
     public void ReturnStatus(int value) { ms.WriteByte(0x79); I32(value); }
 
-    void TypeInfo(byte type, object? scale)
+    // A bigint column (0x7F) goes as an 8-byte INTN; scale is the numeric scale.
+    void TypeInfo(byte type, int scale)
     {
-        ms.WriteByte(type);
+        ms.WriteByte(type == 0x7F ? (byte)0x26 : type);
         switch (type)
         {
-            case 0x26: ms.WriteByte(scale is 8 ? (byte)8 : (byte)4); break;
-            case 0x6D: case 0x6F: ms.WriteByte(8); break;
+            case 0x26: ms.WriteByte(4); break;
+            case 0x7F: case 0x6D: case 0x6F: ms.WriteByte(8); break;
             case 0x68: ms.WriteByte(1); break;
-            case 0x6C: ms.WriteByte(17); ms.WriteByte(38); ms.WriteByte(Convert.ToByte(scale)); break;
-            default: U16(8000); ms.Write([0x09, 0x04, 0xD0, 0x00, 0x34]); break;
+            case 0x6C: ms.WriteByte(17); ms.WriteByte(38); ms.WriteByte((byte)scale); break;
+            default: U16(8000); ms.Write(Collation); break;
         }
     }
 
-    public void ColMetadata(List<(string Name, byte Type, object? Scale)> columns)
+    public void ColMetadata(List<(string Name, byte Type, int Scale)> columns)
     {
         ms.WriteByte(0x81);
         U16(columns.Count);
@@ -503,21 +504,19 @@ class TokenWriter
         {
             I32(0);
             U16(0x09); // nullable, updateable unknown
-            TypeInfo(type == 0x7F ? (byte)0x26 : type, type == 0x7F ? 8 : scale);
+            TypeInfo(type, scale);
             ms.Write(BVarChar(name));
         }
     }
 
-    public void Row(List<(byte Type, object? Value)> values)
+    public void Row(List<(string Name, byte Type, int Scale)> columns, object?[] values)
     {
         ms.WriteByte(0xD1);
-        foreach (var (type, value) in values) Value(type, value);
+        for (int i = 0; i < values.Length; i++) Value(columns[i].Type, values[i], columns[i].Scale);
     }
 
-    void Value(byte type, object? value)
+    void Value(byte type, object? v, int scale)
     {
-        object? v = value is ValueTuple<object, object> t ? t.Item1 : value;
-        object? scale = value is ValueTuple<object, object> t2 ? t2.Item2 : null;
         switch (type)
         {
             case 0x26: case 0x7F:
@@ -538,9 +537,8 @@ class TokenWriter
             case 0x6C: case 0x6A:
                 {
                     if (v == null) { ms.WriteByte(0); break; }
-                    var s = Convert.ToInt32(scale ?? 6);
                     var dec = Convert.ToDecimal(v);
-                    var unscaled = new System.Numerics.BigInteger(decimal.Truncate(Math.Abs(dec) * (decimal)Math.Pow(10, s)));
+                    var unscaled = new System.Numerics.BigInteger(decimal.Truncate(Math.Abs(dec) * (decimal)Math.Pow(10, scale)));
                     var mag = new byte[16];
                     var raw = unscaled.ToByteArray();
                     Array.Copy(raw, mag, Math.Min(raw.Length, 16));
@@ -549,15 +547,16 @@ class TokenWriter
                     ms.Write(mag);
                     break;
                 }
-            default:
-                {
-                    if (v == null) { U16(0xFFFF); break; }
-                    var bytes = Encoding.Unicode.GetBytes(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)!);
-                    U16(bytes.Length);
-                    ms.Write(bytes);
-                    break;
-                }
+            default: Text(v, Encoding.Unicode); break;
         }
+    }
+
+    void Text(object? v, Encoding encoding)
+    {
+        if (v == null) { U16(0xFFFF); return; }
+        var bytes = encoding.GetBytes(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)!);
+        U16(bytes.Length);
+        ms.Write(bytes);
     }
 
     // An output parameter goes back with the type the request declared for it.
@@ -575,24 +574,18 @@ class TokenWriter
             case 0x26: case 0x68: case 0x6D: case 0x6F:
                 ms.Write(info, 0, 2);
                 if (p.Type == 0x26 && value != null) { ms.WriteByte(info[1]); ms.Write(BitConverter.GetBytes(Convert.ToInt64(value)), 0, info[1]); }
-                else Value(p.Type, value);
+                else Value(p.Type, value, 0);
                 break;
             case 0x6A: case 0x6C:
                 ms.Write(info, 0, 4);
-                Value(0x6C, value == null ? null : (Convert.ToDecimal(value), (object)(int)info[3]));
+                Value(0x6C, value, info[3]);
                 break;
             default:
-                {
-                    ms.WriteByte(p.Type);
-                    bool unicode = p.Type == 0xE7 || p.Type == 0xEF;
-                    U16(8000);
-                    ms.Write([0x09, 0x04, 0xD0, 0x00, 0x34]);
-                    if (value == null) { U16(0xFFFF); break; }
-                    var bytes = (unicode ? Encoding.Unicode : Encoding.Latin1).GetBytes(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture)!);
-                    U16(bytes.Length);
-                    ms.Write(bytes);
-                    break;
-                }
+                ms.WriteByte(p.Type);
+                U16(8000);
+                ms.Write(Collation);
+                Text(value, p.Type == 0xE7 || p.Type == 0xEF ? Encoding.Unicode : Encoding.Latin1);
+                break;
         }
     }
 }
