@@ -1007,7 +1007,7 @@ BEGIN
 END;
 $$;
 
-CREATE FUNCTION Sp_FuranceLogSheetIRN1_AddNew(pfuranceid int, pheatno varchar, pcuno varchar, pmetalgrade varchar, plininghtno varchar, pstartno varchar, pstoptime varchar, pvoltageinpanel varchar, pkwinpanel varchar, pce varchar, pcarbon varchar, psilicon varchar, paddedsilicon varchar, ppouredboxno varchar, pdrgno varchar, ptappingtemp varchar, pother1 varchar, pother2 varchar, pother3 varchar, pother4 varchar, pstartdate varchar DEFAULT NULL, penddate varchar DEFAULT NULL, ptotaltime varchar DEFAULT NULL, ptotalminit varchar DEFAULT NULL, paddedcarbon numeric DEFAULT NULL, paddedferrosilicon numeric DEFAULT NULL, pbunchweight numeric DEFAULT NULL, paddedcrcscrap numeric DEFAULT NULL, OUT "ReturnValue" int)
+CREATE FUNCTION Sp_FuranceLogSheetIRN1_AddNew(pfuranceid int, pheatno varchar, pcuno varchar, pmetalgrade varchar, plininghtno varchar, pstartno varchar, pstoptime varchar, pvoltageinpanel varchar, pkwinpanel varchar, pce varchar, pcarbon varchar, psilicon varchar, paddedsilicon varchar, ppouredboxno varchar, pdrgno varchar, ptappingtemp varchar, pother1 varchar, pother2 varchar, pother3 varchar, pother4 varchar, pstartdate varchar, penddate varchar, ptotaltime varchar, ptotalminit varchar, paddedcarbon numeric, paddedferrosilicon numeric, pbunchweight numeric, paddedcrcscrap numeric, OUT "ReturnValue" int)
 LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO furancelogsheetirn1 ("FuranceId", "HeatNo", "CuNo", "MetalGrade", "LiningHtNo", "StartNo", "StopTime", "VoltageInPanel", "KWInPanel", "CE", "Carbon", "Silicon", "AddedSilicon", "PouredBoxNo", "DrgNo", "TappingTemp", "Other1", "Other2", "Other3", "Other4", "startdate", "enddate", "totaltime", "totalminit", "AddedCarbon", "AddedFerroSilicon", "BunchWeight", "AddedCrcScrap")

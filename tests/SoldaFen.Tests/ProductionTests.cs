@@ -18,6 +18,11 @@ namespace SoldaFen.Tests
             var sheets = service.Client<IFuranceLogSheetServices>();
             var ids = Jobs.Crud(sheets, "CreateNewFuranceLogSheet", "EditFuranceLogSheet", "GetAllFuranceLogSheet", "FuranceId", "ListIRN2", null);
             Assert.Equal(new[] { "HeatNo2", "HeatNo3" }, sheets.GetAllFuranceLogSheetIRN1(0, ids[1]).Select(r => r.HeatNo).ToArray());
+            // The IRN1 rows that the edit adds to the first sheet keep every value they were sent with.
+            var sent = (List<FuranceLogSheetIRN1>)Jobs.Value(typeof(List<FuranceLogSheetIRN1>), "", 3);
+            var added = sheets.GetAllFuranceLogSheetIRN1(0, ids[0]).Skip(2).ToList();
+            foreach (var p in typeof(FuranceLogSheetIRN1).GetProperties().Where(p => p.Name != "IRN1ID" && p.Name != "FuranceId"))
+                Assert.Equal(sent.Select(p.GetValue), added.Select(p.GetValue));
             Assert.Equal(new[] { "CuNo2", "CuNo3" }, sheets.GetAllItemIRN2(0, ids[1]).Select(r => r.CUNo).ToArray());
             Assert.Equal(new[] { "CuNo1", "CuNo2", "CuNo3", "CuNo4" }, sheets.GetAllItemIRN2(0, ids[0]).Select(r => r.CUNo).ToArray());
 

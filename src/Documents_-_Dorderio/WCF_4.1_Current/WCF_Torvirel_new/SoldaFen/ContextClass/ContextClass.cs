@@ -600,8 +600,16 @@ namespace SoldaFen.ContextClass
                                     SqlParameter param18s = new SqlParameter("pOther2", salesFuranceLogSheetIRN1.Other2);
                                     SqlParameter param19s = new SqlParameter("pOther3", salesFuranceLogSheetIRN1.Other3);
                                     SqlParameter param20s = new SqlParameter("pOther4", salesFuranceLogSheetIRN1.Other4);
+                                    SqlParameter param21s = new SqlParameter("pstartdate", salesFuranceLogSheetIRN1.startdate);
+                                    SqlParameter param22s = new SqlParameter("penddate", salesFuranceLogSheetIRN1.enddate);
+                                    SqlParameter param23s = new SqlParameter("ptotaltime", salesFuranceLogSheetIRN1.totaltime);
+                                    SqlParameter param24s = new SqlParameter("ptotalminit", salesFuranceLogSheetIRN1.totalminit);
+                                    SqlParameter param25s = new SqlParameter("pAddedCarbon", salesFuranceLogSheetIRN1.AddedCarbon);
+                                    SqlParameter param26s = new SqlParameter("pAddedFerroSilicon", salesFuranceLogSheetIRN1.AddedFerroSilicon);
+                                    SqlParameter param27s = new SqlParameter("pBunchWeight", salesFuranceLogSheetIRN1.BunchWeight);
+                                    SqlParameter param28s = new SqlParameter("pAddedCrcScrap", salesFuranceLogSheetIRN1.AddedCrcScrap);
 
-                                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_FuranceLogSheetIRN1_AddNew @pFuranceId,@pHeatNo,@pCuNo, @pMetalGrade,@pLiningHtNo, @pStartNo,@pStopTime,@pVoltageInPanel,@pKWInPanel,@pCE,@pCarbon,@pSilicon,@pAddedSilicon,@pPouredBoxNo,@pDrgNo,@pTappingTemp,@pOther1,@pOther2,@pOther3,@pOther4", rval1, param1s, param2s, param3s, param4s, param5s, param6s, param7s, param8s, param9s, param10s, param11s, param12s, param13s, param14s, param15s, param16s, param17s, param18s, param19s, param20s);
+                                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_FuranceLogSheetIRN1_AddNew @pFuranceId,@pHeatNo,@pCuNo, @pMetalGrade,@pLiningHtNo, @pStartNo,@pStopTime,@pVoltageInPanel,@pKWInPanel,@pCE,@pCarbon,@pSilicon,@pAddedSilicon,@pPouredBoxNo,@pDrgNo,@pTappingTemp,@pOther1,@pOther2,@pOther3,@pOther4,@pstartdate,@penddate,@ptotaltime,@ptotalminit,@pAddedCarbon,@pAddedFerroSilicon,@pBunchWeight,@pAddedCrcScrap", rval1, param1s, param2s, param3s, param4s, param5s, param6s, param7s, param8s, param9s, param10s, param11s, param12s, param13s, param14s, param15s, param16s, param17s, param18s, param19s, param20s, param21s, param22s, param23s, param24s, param25s, param26s, param27s, param28s);
 
                                     return_Value = Convert.ToInt32(rval1.Value);
                                     if (return_Value < 0)
