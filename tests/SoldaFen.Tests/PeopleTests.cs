@@ -28,6 +28,10 @@ namespace SoldaFen.Tests
             customers.ItemGetALL("MobileNo2", ref found, ref items);
             Assert.Equal("Name2", Assert.Single(found).Name);
             Assert.Equal(new[] { "Bracket", "Flange" }, items.Select(d => d.Item).ToArray());
+            // The context that listed them serves the next query too.
+            var db = new SoldaFen.ContextClass.CustomerMasterDbContext();
+            db.Item_GetAll("MobileNo2", ref found, ref items);
+            Assert.Contains(db.ItemDetail_GetAll(0), d => d.Item == "Cover");
         }
 
         [Fact]

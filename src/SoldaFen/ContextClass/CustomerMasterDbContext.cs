@@ -232,7 +232,8 @@ namespace SoldaFen.ContextClass
         {
             SqlParameter pMobileNo = new SqlParameter("pMobileNo", MobileNo);
 
-            using (var connection = this.Database.Connection)
+            var connection = this.Database.Connection;
+            try
             {
                 connection.Open();
                 var command = connection.CreateCommand();
@@ -247,6 +248,10 @@ namespace SoldaFen.ContextClass
 
                     listOrderProduct = (this as IObjectContextAdapter).ObjectContext.Translate<ItemDetail>(reader).ToList();
                 }
+            }
+            finally
+            {
+                connection.Close();
             }
         }
 
