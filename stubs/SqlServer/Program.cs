@@ -25,7 +25,7 @@ while (true)
     });
 }
 
-record Param(string Name, bool Output, byte[] TypeInfo, byte Type, object? Value);
+record Param(string Name, bool Output, byte[] TypeInfo, byte Type, object? Value, bool Default = false);
 
 class TdsSession(TcpClient client, string pgHost, string pgPort)
 {
@@ -223,6 +223,13 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
             return;
         }
         var parameters = args.Skip(2).ToList();
+        // A parameter sent as DEFAULT (a null value) was not supplied: sp_executesql declares none with a default.
+        if (parameters.FirstOrDefault(a => a.Default && !a.Output) is { } missing)
+        {
+            w.Error(8178, "The parameterized query expects the parameter '" + missing.Name + "', which was not supplied.");
+            w.Done(0xFE, 0x02, 0);
+            return;
+        }
         await Execute((string)args[0].Value!, parameters, parameters.Where(a => a.Output).ToList(), w, 0xFF);
         w.ReturnStatus(0);
         w.Done(0xFE, 0, 0);
@@ -338,7 +345,8 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
     {
         var name = Encoding.Unicode.GetString(d, p + 1, d[p] * 2);
         p += 1 + d[p] * 2;
-        bool output = (d[p++] & 0x01) != 0;
+        byte flags = d[p++];
+        bool output = (flags & 0x01) != 0;
         int start = p;
         byte type = d[p++];
         object? value;
@@ -421,7 +429,7 @@ class TdsSession(TcpClient client, string pgHost, string pgPort)
             case 0x38: value = BitConverter.ToInt32(d, p); p += 4; break;
             default: throw new InvalidDataException("unsupported parameter type 0x" + type.ToString("X2"));
         }
-        return new Param(name, output, d[start..p], type, value);
+        return new Param(name, output, d[start..p], type, value, (flags & 0x02) != 0);
     }
 }
 

@@ -92,8 +92,7 @@ namespace SoldaFen.Tests
             var missing = Args<T>(edit, 3, set);
             missing[0] = 999999;
             Assert.True((int)Call(client, edit, missing) < 0);
-            if (!(client is IRejectionEntryServices)) // its context leaves the error text out
-                Assert.Equal("Record not found", Error(missing));
+            Assert.Equal("Record not found", Error(missing));
             return ids;
         }
     }

@@ -31,7 +31,16 @@ namespace SoldaFen.Tests
         public void MaterialPurchaseInward() => Jobs.Crud(service.Client<IMaterailPurchaseInwardServices>(), "CreateNewMaterailPurchaseInwardMaster", "EditMaterailPurchaseInwardMaster", "GetAllMaterailPurchaseInwardMaster", "MaterialPurchaseInword_ID");
 
         [Fact]
-        public void OtherMetalIssue() => Jobs.Crud(service.Client<IOtherIssuServices>(), "CreateNewOtherMetalIssue", "EditOtherMetalIssue", "GetAllOtherMetalIssue", "MetalIssueId");
+        public void OtherMetalIssue()
+        {
+            var issues = service.Client<IOtherIssuServices>();
+            var ids = Jobs.Crud(issues, "CreateNewOtherMetalIssue", "EditOtherMetalIssue", "GetAllOtherMetalIssue", "MetalIssueId");
+            // Remarks left empty are stored empty, on a new issue and on an edit.
+            string error = null;
+            Assert.True(issues.CreateNewOtherMetalIssue(DateTime.Today, "Melting", "Unit1", "Tin", "4", null, "1", "U", "2024", "A", ref error) > 0, error);
+            Assert.True(issues.EditOtherMetalIssue(ids[1], DateTime.Today, "Melting", "Unit1", "Tin", "5", null, "1", "U", "2024", "A", ref error) >= 0, error);
+            Assert.Null(Assert.Single(issues.GetAllOtherMetalIssue(ids[1])).Remarks);
+        }
 
         [Fact]
         public void DespatchEntry() => Jobs.Crud(service.Client<IDespatchEntryServices>(), "CreateNewDespatchEntry", "EditNewDespatchEntry", "GetAllDespatchEntry", "DespatchId");

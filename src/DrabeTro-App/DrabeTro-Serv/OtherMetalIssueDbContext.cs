@@ -50,7 +50,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pUnitName = new SqlParameter("pUnitName", UnitName);
             SqlParameter pItem = new SqlParameter("pItem", Item);
             SqlParameter pQty = new SqlParameter("pQty", Qty);
-            SqlParameter pRemarks = new SqlParameter("pRemarks", Remarks);
+            SqlParameter pRemarks = new SqlParameter("pRemarks", (object)Remarks ?? DBNull.Value);
 
             SqlParameter pIsActive = new SqlParameter("pIsActive", IsActive);
             SqlParameter pUserID = new SqlParameter("pUserID", UserID);
@@ -114,7 +114,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pUnitName = new SqlParameter("pUnitName", UnitName);
             SqlParameter pItem = new SqlParameter("pItem", Item);
             SqlParameter pQty = new SqlParameter("pQty", Qty);
-            SqlParameter pRemarks = new SqlParameter("pRemarks", Remarks);
+            SqlParameter pRemarks = new SqlParameter("pRemarks", (object)Remarks ?? DBNull.Value);
 
             SqlParameter pIsActive = new SqlParameter("pIsActive", IsActive);
             SqlParameter pUserID = new SqlParameter("pUserID", UserID);

@@ -88,6 +88,9 @@ namespace SoldaFen.ContextClass
                         pMainId
                     });
                         aa = Convert.ToInt32(returnvalue.Value);
+                        }
+                    if (aa >= 0)
+                    {
                         transaction.Commit();
                         SaveChanges();
                     }
@@ -156,6 +159,9 @@ namespace SoldaFen.ContextClass
                         pMainId
                     });
                         aa = Convert.ToInt32(returnValue.Value);
+                    }
+                    if (aa >= 0)
+                    {
                         transaction.Commit();
                         SaveChanges();
                     }
