@@ -52,6 +52,13 @@ namespace SoldaFen.Tests
             Assert.Equal("re-weighed", after.Remarks);
             Assert.Equal(items[1].ItemId, after.ItemId);
             Assert.Equal(items[1].HeatNo, after.HeatNo);
+
+            // An edit whose item row does not exist is refused whole: the IRN1 rows it carries are not added.
+            items[1].ItemIRN2_ID = 999999;
+            edit = Jobs.Args<IFuranceLogSheetServices>("EditFuranceLogSheet", 4, "FuranceId", ids[1], "ListIRN2", new List<IRN2> { items[1] });
+            Assert.True((int)Jobs.Call(sheets, "EditFuranceLogSheet", edit) < 0);
+            Assert.Equal("Record not found", Jobs.Error(edit));
+            Assert.Equal(4, sheets.GetAllFuranceLogSheetIRN1(0, ids[1]).Count);
         }
 
         [Fact]

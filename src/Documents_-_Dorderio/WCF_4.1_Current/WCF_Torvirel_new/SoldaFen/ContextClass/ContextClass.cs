@@ -123,7 +123,7 @@ namespace SoldaFen.ContextClass
                                 }
                             }
                         }
-                        if (FuranceId > 0 && ListSalesFuranceLogSheetIRN2 != null)
+                        if (return_Value >= 0 && FuranceId > 0 && ListSalesFuranceLogSheetIRN2 != null)
                         {
                             if (ListSalesFuranceLogSheetIRN2.Count > 0)
                             {
@@ -166,7 +166,7 @@ namespace SoldaFen.ContextClass
                             }
                         }
 
-                        if (FuranceId > 0 && ListIRN2 != null)
+                        if (return_Value >= 0 && FuranceId > 0 && ListIRN2 != null)
                         {
                             if (ListIRN2.Count > 0)
                             {
@@ -216,8 +216,11 @@ namespace SoldaFen.ContextClass
                                 }
                             }
                         }
-                        Transaction.Commit();
-                        this.SaveChanges();
+                        if (return_Value >= 0)
+                        {
+                            Transaction.Commit();
+                            this.SaveChanges();
+                        }
                     }
                     else
                     {
@@ -291,8 +294,6 @@ namespace SoldaFen.ContextClass
                                 return_Value = Convert.ToInt32(rval3.Value);
                                 if (return_Value < 0)
                                 {
-                                    Transaction.Rollback();
-                                    GetErrorDescription(return_Value, ref errorDesc);
                                     break;
                                 }
                             }
@@ -374,8 +375,6 @@ namespace SoldaFen.ContextClass
                                 return_Value = Convert.ToInt32(rval1.Value);
                                 if (return_Value < 0)
                                 {
-                                    Transaction.Rollback();
-                                    GetErrorDescription(return_Value, ref errorDesc);
                                     break;
                                 }
                             }
@@ -621,7 +620,7 @@ namespace SoldaFen.ContextClass
                                 }
                             }
                         }
-                        if (FuranceId > 0 && ListSalesFuranceLogSheetIRN2 != null)
+                        if (return_Value >= 0 && FuranceId > 0 && ListSalesFuranceLogSheetIRN2 != null)
                         {
                             if (ListSalesFuranceLogSheetIRN2.Count > 0)
                             {
@@ -671,7 +670,7 @@ namespace SoldaFen.ContextClass
                             }
                         }
 
-                        if (FuranceId > 0 && ListIRN2 != null)
+                        if (return_Value >= 0 && FuranceId > 0 && ListIRN2 != null)
                         {
                             if (ListIRN2.Count > 0)
                             {
@@ -722,8 +721,11 @@ namespace SoldaFen.ContextClass
                                 }
                             }
                         }
-                        Transaction.Commit();
-                        this.SaveChanges();
+                        if (return_Value >= 0)
+                        {
+                            Transaction.Commit();
+                            this.SaveChanges();
+                        }
                     }
                     else
                     {
