@@ -25,7 +25,7 @@ while (true)
     });
 }
 
-record Param(string Name, bool Output, byte[] TypeInfo, byte Type, object? Value, bool Default = false);
+record Param(string Name, bool Output, byte[] TypeInfo, byte Type, object? Value, bool Default);
 
 class TdsSession(TcpClient client, string pgHost, string pgPort)
 {
