@@ -10,8 +10,14 @@ if [ ${#need[@]} -gt 0 ]; then
     apt-get update -q
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}"
 fi
-pg_ctlcluster "$(ls /etc/postgresql | sort -V | tail -1)" main start 2>/dev/null || true
-until pg_isready -q -h 127.0.0.1; do sleep 1; done
+# The newest PostgreSQL cluster (made where there is none), on its own port; each wait gives up after a minute
+pg_lsclusters -h | grep -q . || pg_createcluster "$(ls /usr/lib/postgresql | sort -V | tail -1)" main
+read -r pgv pgc PGPORT _ < <(pg_lsclusters -h | sort -V | tail -1)
+export PGPORT
+echo "PostgreSQL $pgv/$pgc on port $PGPORT"
+pg_ctlcluster "$pgv" "$pgc" status >/dev/null || pg_ctlcluster "$pgv" "$pgc" start || true
+for _ in {1..60}; do pg_isready -q -h 127.0.0.1 && break; sleep 1; done
+pg_isready -h 127.0.0.1 || { tail -20 "/var/log/postgresql/postgresql-$pgv-$pgc.log"; exit 1; }
 pkill -f stubs/SqlServer/bin || true
 su postgres -c "psql -q" <<'SQL'
 DROP DATABASE IF EXISTS soldafen;
@@ -22,5 +28,6 @@ SQL
 cat src/Database/*.sql | PGPASSWORD=soldafen psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U soldafen soldafen
 dotnet build stubs/SqlServer -v q -nologo
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll &
-until (exec 3<>/dev/tcp/127.0.0.1/11433) 2>/dev/null; do sleep 1; done
+for _ in {1..60}; do (exec 3<>/dev/tcp/127.0.0.1/11433) 2>/dev/null && break; sleep 1; done
+(exec 3<>/dev/tcp/127.0.0.1/11433)
 dotnet build SoldaFen.csproj -v q -nologo
