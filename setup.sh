@@ -1,4 +1,4 @@
-# Sourced by test.sh and start.sh: installs what is missing, recreates the database from src/Database,
+# Sourced by test.sh and start.sh: installs what is missing, starts PostgreSQL with the database from src/Database,
 # builds and starts the SQL Server stand-in (stubs/SqlServer) and builds the service.
 set -euo pipefail
 cd "$(dirname "${BASH_SOURCE[0]}")"
@@ -10,22 +10,21 @@ if [ ${#need[@]} -gt 0 ]; then
     apt-get update -q
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}"
 fi
-# The newest PostgreSQL cluster (made where there is none), on its own port; each wait gives up after a minute
-pg_lsclusters -h | grep -q . || pg_createcluster "$(ls /usr/lib/postgresql | sort -V | tail -1)" main
-read -r pgv pgc PGPORT _ < <(pg_lsclusters -h | sort -V | tail -1)
-export PGPORT
-echo "PostgreSQL $pgv/$pgc on port $PGPORT"
-pg_ctlcluster "$pgv" "$pgc" status >/dev/null || pg_ctlcluster "$pgv" "$pgc" start || true
-for _ in {1..60}; do pg_isready -q -h 127.0.0.1 && break; sleep 1; done
-pg_isready -h 127.0.0.1 || { tail -20 "/var/log/postgresql/postgresql-$pgv-$pgc.log"; exit 1; }
+# A PostgreSQL server of the project's own, made anew at each setup, so no state a machine kept can stop it
+pgbin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
+pgdata=${TMPDIR:-/tmp}/soldafen-pg
+export PGHOST=127.0.0.1 PGPORT=15432
+pkill -9 -f "$pgdata" || true
+rm -rf "$pgdata" && mkdir -p "$pgdata" && chown postgres "$pgdata"
+su postgres -c "$pgbin/initdb -D $pgdata -A scram-sha-256 --auth-local=peer" >/dev/null
+su postgres -c "$pgbin/pg_ctl -s -w -D $pgdata -l $pgdata/log -o '-p $PGPORT -k $pgdata -c listen_addresses=$PGHOST' start" \
+    || { tail -20 "$pgdata/log"; exit 1; }
 pkill -f stubs/SqlServer/bin || true
-su postgres -c "psql -q" <<'SQL'
-DROP DATABASE IF EXISTS soldafen;
-DROP ROLE IF EXISTS soldafen;
+su postgres -c "psql -q -h $pgdata" <<'SQL'
 CREATE ROLE soldafen LOGIN PASSWORD 'soldafen';
 CREATE DATABASE soldafen OWNER soldafen;
 SQL
-cat src/Database/*.sql | PGPASSWORD=soldafen psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U soldafen soldafen
+cat src/Database/*.sql | PGPASSWORD=soldafen psql -q -v ON_ERROR_STOP=1 -U soldafen soldafen
 dotnet build stubs/SqlServer -v q -nologo
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll &
 for _ in {1..60}; do (exec 3<>/dev/tcp/127.0.0.1/11433) 2>/dev/null && break; sleep 1; done
