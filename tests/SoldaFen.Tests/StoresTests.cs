@@ -56,6 +56,11 @@ namespace SoldaFen.Tests
             Assert.Equal(ids[1], Assert.Single(entries.Sp_RejectionEntrysingle_GetAll(ids[1])).Rejection_Id);
             Assert.Equal("ItemName3", Assert.Single(entries.RejectionEntryget_GetAll(ids[0])).ItemName);
             Assert.Equal(new[] { "ItemName3", "ItemName2" }, entries.RejectionEntryMainid_GetAll(77).Select(r => r.ItemName).ToArray());
+            // Remarks left empty are stored empty, on a new entry and on an edit.
+            string error = null;
+            Assert.True(entries.CreateNewRejectionEntry(DateTime.Today, "Unit1", "Fettling", null, "A", "Cover", "1", "2", "Crack", "U", "2024", 78, ref error) > 0, error);
+            Assert.True(entries.EdiRejectionEntry(ids[1], DateTime.Today, "Unit1", "Fettling", null, "Cover", "1", "3", "Crack", "U", "2024", "A", 77, ref error) >= 0, error);
+            Assert.Null(Assert.Single(entries.Sp_RejectionEntrysingle_GetAll(ids[1])).Remarks);
         }
     }
 }

@@ -62,7 +62,7 @@ namespace SoldaFen.ContextClass
                         SqlParameter pItemName = new SqlParameter("pItemName", ItemName);
                         SqlParameter pRejectQty = new SqlParameter("pRejectQty", RejectQty);
                         SqlParameter pReason = new SqlParameter("pReason", Reason);
-                        SqlParameter pRemarks = new SqlParameter("pRemarks", Remarks);
+                        SqlParameter pRemarks = new SqlParameter("pRemarks", (object)Remarks ?? DBNull.Value);
 
                         SqlParameter pIsActive = new SqlParameter("pIsActive", IsActive);
                         SqlParameter pUserID = new SqlParameter("pUserID", UserID);
@@ -133,7 +133,7 @@ namespace SoldaFen.ContextClass
                         SqlParameter pItemName = new SqlParameter("pItemName", ItemName);
                         SqlParameter pRejectQty = new SqlParameter("pRejectQty", RejectQty);
                         SqlParameter pReason = new SqlParameter("pReason", Reason);
-                        SqlParameter pRemarks = new SqlParameter("pRemarks", Remarks);
+                        SqlParameter pRemarks = new SqlParameter("pRemarks", (object)Remarks ?? DBNull.Value);
 
                         SqlParameter pIsActive = new SqlParameter("pIsActive", IsActive);
                         SqlParameter pUserID = new SqlParameter("pUserID", UserID);
