@@ -16,7 +16,7 @@ pgdata=${TMPDIR:-/tmp}/soldafen-pg
 export PGHOST=127.0.0.1 PGPORT=15432
 pkill -9 -f "$pgdata" || true
 rm -rf "$pgdata" && mkdir -p "$pgdata" && chown postgres "$pgdata"
-su postgres -c "$pgbin/initdb -D $pgdata -A scram-sha-256 --auth-local=peer" >/dev/null
+su postgres -c "$pgbin/initdb -D $pgdata -E UTF8 --locale=C.UTF-8 -A scram-sha-256 --auth-local=peer" >/dev/null
 su postgres -c "$pgbin/pg_ctl -s -w -D $pgdata -l $pgdata/log -o '-p $PGPORT -k $pgdata -c listen_addresses=$PGHOST' start" \
     || { tail -20 "$pgdata/log"; exit 1; }
 pkill -f stubs/SqlServer/bin || true
