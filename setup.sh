@@ -27,6 +27,5 @@ SQL
 cat src/Database/*.sql | PGPASSWORD=soldafen psql -q -v ON_ERROR_STOP=1 -U soldafen soldafen
 dotnet build stubs/SqlServer -v q -nologo
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll &
-for _ in {1..60}; do (exec 3<>/dev/tcp/127.0.0.1/11433) 2>/dev/null && break; sleep 1; done
-(exec 3<>/dev/tcp/127.0.0.1/11433)
+timeout 60 bash -c 'until (exec 3<>/dev/tcp/127.0.0.1/11433) 2>/dev/null; do sleep 1; done'
 dotnet build SoldaFen.csproj -v q -nologo
