@@ -47,7 +47,7 @@ namespace SoldaFen.ContextClass
 
             SqlParameter obj_AdminLoginInout = new SqlParameter("@ReturnValue", SqlDbType.Int);
             obj_AdminLoginInout.Direction = ParameterDirection.Output;
-            var parameterForRNGSP_Admin_Login = new SqlParameter("pUserName", UserName);
+            var parameterForLorvenexSP_UserName = new SqlParameter("pUserName", UserName);
             var parameterForLorvenexSP_Password = new SqlParameter("pPassword", Password);
             var parameterForLorvenexSP_Admin_Id = new SqlParameter("pAdmin_Id", Admin_Id);
             parameterForLorvenexSP_Admin_Id.Direction = ParameterDirection.InputOutput;
@@ -59,14 +59,14 @@ namespace SoldaFen.ContextClass
                 dbContext.ExecuteSqlCommand(
                 "Exec @ReturnValue = Sp_Admin_Login " +
                 "@pUserName,@pPassword,@pAdmin_Id out"
-               , obj_AdminLoginInout, parameterForRNGSP_Admin_Login, parameterForLorvenexSP_Password, parameterForLorvenexSP_Admin_Id);
+               , obj_AdminLoginInout, parameterForLorvenexSP_UserName, parameterForLorvenexSP_Password, parameterForLorvenexSP_Admin_Id);
 
                 retValue = Convert.ToInt32(obj_AdminLoginInout.Value);
                 if (retValue >= 0)
                 {
                     this.SaveChanges();
                     Admin_Id = Convert.ToInt32(parameterForLorvenexSP_Admin_Id.Value);
-                    UserName = Convert.ToString(parameterForRNGSP_Admin_Login.Value);
+                    UserName = Convert.ToString(parameterForLorvenexSP_UserName.Value);
                 }
                 else
                 {
@@ -92,7 +92,7 @@ namespace SoldaFen.ContextClass
             obj_AdminChangeInout.Direction = ParameterDirection.Output;
 
             var parameterForLorvenexSP_Admin_Id = new SqlParameter("pAdmin_Id", Admin_Id);
-            var parameterForRNGSP_Password = new SqlParameter("pPassword", Password);
+            var parameterForLorvenexSP_Password = new SqlParameter("pPassword", Password);
 
             var dbContext = this.Database;
             using (DbContextTransaction dbContextTransaction = dbContext.BeginTransaction())
@@ -104,7 +104,7 @@ namespace SoldaFen.ContextClass
                     dbContext.ExecuteSqlCommand(
                     "Exec @ReturnValue = Sp_AdminLoginChange_Edit " +
                     "@pAdmin_Id,@pPassword"
-                   , obj_AdminChangeInout, parameterForLorvenexSP_Admin_Id, parameterForRNGSP_Password);
+                   , obj_AdminChangeInout, parameterForLorvenexSP_Admin_Id, parameterForLorvenexSP_Password);
 
                     retValue = Convert.ToInt32(obj_AdminChangeInout.Value);
 

@@ -13,7 +13,7 @@ namespace SoldaFen.ContextClass
         public CASTINGHARDNESDbContext()
         {
             Database.SetInitializer<CASTINGHARDNESDbContext>(null);
-            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["RNGConnectionStrings"].ConnectionString;
+            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
 
         }
 

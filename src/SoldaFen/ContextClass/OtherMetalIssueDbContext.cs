@@ -14,7 +14,7 @@ namespace SoldaFen.ContextClass
         public OtherMetalIssueDbContext()
         {
             Database.SetInitializer<OtherMetalIssueDbContext>(null);
-            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["RNGConnectionStrings"].ConnectionString;
+            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
 
 

@@ -15,7 +15,7 @@ namespace SoldaFen.ContextClass
         public ProductionUnitDbcontext()
         {
             Database.SetInitializer<ProductionUnitDbcontext>(null);
-            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["RNGConnectionStrings"].ConnectionString;
+            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
 
 

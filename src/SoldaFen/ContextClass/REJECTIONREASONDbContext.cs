@@ -14,7 +14,7 @@ namespace SoldaFen.ContextClass
         public REJECTIONREASONDbContext()
         {
             Database.SetInitializer<REJECTIONREASONDbContext>(null);
-            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["RNGConnectionStrings"].ConnectionString;
+            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
         
         public DbSet<LORVENEXClassLibrary.REJECTIONREASON> User { get; set; }

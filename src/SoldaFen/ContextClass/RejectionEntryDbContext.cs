@@ -14,7 +14,7 @@ namespace SoldaFen.ContextClass
         public RejectionEntryDbContext()
         {
             Database.SetInitializer<RejectionEntryDbContext>(null);
-            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["RNGConnectionStrings"].ConnectionString;
+            this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
         
         public DbSet<LORVENEXClassLibrary.RejectionEntry> User { get; set; }
