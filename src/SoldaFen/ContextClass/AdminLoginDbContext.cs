@@ -52,11 +52,10 @@ namespace SoldaFen.ContextClass
             var parameterForLorvenexSP_Admin_Id = new SqlParameter("pAdmin_Id", Admin_Id);
             parameterForLorvenexSP_Admin_Id.Direction = ParameterDirection.InputOutput;
 
-            var dbContext = this.Database;
             int retValue = 0;
             try
             {
-                dbContext.ExecuteSqlCommand(
+                this.Database.ExecuteSqlCommand(
                 "Exec @ReturnValue = Sp_Admin_Login " +
                 "@pUserName,@pPassword,@pAdmin_Id out"
                , obj_AdminLoginInout, parameterForLorvenexSP_UserName, parameterForLorvenexSP_Password, parameterForLorvenexSP_Admin_Id);
@@ -94,14 +93,13 @@ namespace SoldaFen.ContextClass
             var parameterForLorvenexSP_Admin_Id = new SqlParameter("pAdmin_Id", Admin_Id);
             var parameterForLorvenexSP_Password = new SqlParameter("pPassword", Password);
 
-            var dbContext = this.Database;
-            using (DbContextTransaction dbContextTransaction = dbContext.BeginTransaction())
+            using (DbContextTransaction dbContextTransaction = this.Database.BeginTransaction())
             {
                 int retValue = 0;
                 try
                 {
 
-                    dbContext.ExecuteSqlCommand(
+                    this.Database.ExecuteSqlCommand(
                     "Exec @ReturnValue = Sp_AdminLoginChange_Edit " +
                     "@pAdmin_Id,@pPassword"
                    , obj_AdminChangeInout, parameterForLorvenexSP_Admin_Id, parameterForLorvenexSP_Password);

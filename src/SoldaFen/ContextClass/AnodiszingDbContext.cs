@@ -66,14 +66,13 @@ namespace SoldaFen.ContextClass
 
 
 
-            var dbContext = this.Database;
-            using (DbContextTransaction dbContextTransaction = dbContext.BeginTransaction())
+            using (DbContextTransaction dbContextTransaction = this.Database.BeginTransaction())
             {
                 int retValue = 0;
                 try
                 {
 
-                    dbContext.ExecuteSqlCommand(
+                    this.Database.ExecuteSqlCommand(
                     "Exec @ReturnValue = Sp_Anodiszing_AddNew  " +
                     "@pMetaltype,@pDate,@pAluwire,@pTitaniumbolts,@pDmwater,@pSulphuricAcid,@pNitricacid,@pCausticSoda,@pStarttimeofchillingplant,@pStartEnergyreading,@pCloseEnergyreading," +
                     "@pAnodiszingid OUT"
@@ -122,14 +121,13 @@ namespace SoldaFen.ContextClass
             var parameterForLorvenexSP_Rework = new SqlParameter("pRework", Rework);
             var parameterForLorvenexSP_Remark = new SqlParameter("pRemark", Remark);
 
-            var dbContext = this.Database;
-            using (DbContextTransaction dbContextTransaction = dbContext.BeginTransaction())
+            using (DbContextTransaction dbContextTransaction = this.Database.BeginTransaction())
             {
                 int retValue = 0;
                 try
                 {
 
-                    dbContext.ExecuteSqlCommand(
+                    this.Database.ExecuteSqlCommand(
                     "Exec @ReturnValue = Sp_Anodiszingone_AddNew   " +
                     " @pAnodiszingid,@pStartTime,@pFinishTime,@pTemp,@pQty,@pWeightPerPices,@pThicknessMicron,@pOkPices,@pRework,@pRemark"
                    , obj_AnodiszingoneInout, parameterForLorvenexSP_Anodiszingid,parameterForLorvenexSP_StartTime, parameterForLorvenexSP_FinishTime, parameterForLorvenexSP_Temp,
@@ -180,14 +178,13 @@ namespace SoldaFen.ContextClass
             var parameterForLorvenexSP_Rework = new SqlParameter("pRework", Rework);
             var parameterForLorvenexSP_Remark = new SqlParameter("pRemark", Remark);
 
-            var dbContext = this.Database;
-            using (DbContextTransaction dbContextTransaction = dbContext.BeginTransaction())
+            using (DbContextTransaction dbContextTransaction = this.Database.BeginTransaction())
             {
                 int retValue = 0;
                 try
                 {
 
-                    dbContext.ExecuteSqlCommand(
+                    this.Database.ExecuteSqlCommand(
                     "Exec @ReturnValue = Sp_Anodiszingone_Edit   " +
                     " @pAnodiszingidone,@pStartTime,@pFinishTime,@pTemp,@pQty,@pWeightPerPices,@pThicknessMicron,@pOkPices,@pRework,@pRemark"
                    , obj_AnodiszingoneInout, parameterForLorvenexSP_Anodiszingidone, parameterForLorvenexSP_StartTime, parameterForLorvenexSP_FinishTime, parameterForLorvenexSP_Temp,
@@ -242,14 +239,13 @@ namespace SoldaFen.ContextClass
 
 
 
-            var dbContext = this.Database;
-            using (DbContextTransaction dbContextTransaction = dbContext.BeginTransaction())
+            using (DbContextTransaction dbContextTransaction = this.Database.BeginTransaction())
             {
                 int retValue = 0;
                 try
                 {
 
-                    dbContext.ExecuteSqlCommand(
+                    this.Database.ExecuteSqlCommand(
                     "Exec @ReturnValue = Sp_Anodiszing_Edit  " +
                     "@pAnodiszingid,@pMetaltype,@pDate,@pAluwire,@pTitaniumbolts,@pDmwater,@pSulphuricAcid,@pNitricacid,@pCausticSoda,@pStarttimeofchillingplant,@pStartEnergyreading,@pCloseEnergyreading"
                    , obj_AnodiszingInout, parameterForLorvenexSP_Anodiszingid, parameterForLorvenexSP_Metaltype, parameterForLorvenexSP_Date, parameterForLorvenexSP_Aluwire, parameterForLorvenexSP_Titaniumbolts, parameterForLorvenexSP_Dmwater, parameterForLorvenexSP_SulphuricAcid,

@@ -59,14 +59,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParamGalvanizId = new SqlParameter("pGalvanizId", System.Data.SqlDbType.Int);
             SqlParamGalvanizId.Direction = System.Data.ParameterDirection.Output;
             
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizshop_AddNew   @pDocNo,@pMetalType,@pDate,@pfurancestarttime,@pfurancemelttime,@pstoptime,@ptempwhenstartrts,@ptempwhenmelt,@ptempwhenstops,@penergymtroread,@penergymtrmeltread,@pcread,@pGalvanizId OUT", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6, SqlParame7, SqlParame8, SqlParame9, SqlParame10, SqlParame11, SqlParame12, SqlParamGalvanizId);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizshop_AddNew   @pDocNo,@pMetalType,@pDate,@pfurancestarttime,@pfurancemelttime,@pstoptime,@ptempwhenstartrts,@ptempwhenmelt,@ptempwhenstops,@penergymtroread,@penergymtrmeltread,@pcread,@pGalvanizId OUT", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6, SqlParame7, SqlParame8, SqlParame9, SqlParame10, SqlParame11, SqlParame12, SqlParamGalvanizId);
                     Res = Convert.ToInt32(ReturnValue.Value);
                     GalvanizId = Convert.ToInt32(SqlParamGalvanizId.Value);
                     if (Res >= 0)
@@ -110,14 +109,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame12 = new SqlParameter("penergymtrmeltread", energymtrmeltread);
             SqlParameter SqlParame13 = new SqlParameter("pcread", cread);
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizshop_Edit  @pGalvanizId,@pDocNo,@pMetalType,@pDate,@pfurancestarttime,@pfurancemelttime,@pstoptime,@ptempwhenstartrts,@ptempwhenmelt,@ptempwhenstops,@penergymtroread,@penergymtrmeltread,@pcread", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6, SqlParame7, SqlParame8, SqlParame9, SqlParame10, SqlParame11, SqlParame12, SqlParame13);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizshop_Edit  @pGalvanizId,@pDocNo,@pMetalType,@pDate,@pfurancestarttime,@pfurancemelttime,@pstoptime,@ptempwhenstartrts,@ptempwhenmelt,@ptempwhenstops,@penergymtroread,@penergymtrmeltread,@pcread", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6, SqlParame7, SqlParame8, SqlParame9, SqlParame10, SqlParame11, SqlParame12, SqlParame13);
                     Res = Convert.ToInt32(ReturnValue.Value);
 
                     if (Res >= 0)
@@ -165,14 +163,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame5 = new SqlParameter("pcoatingthickness", coatingthickness);
             SqlParameter SqlParame6 = new SqlParameter("pGalvanizId", GalvanizId);
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizproduction_AddNew   @pDrawingNo,@pQty,@pmcweight,@pglweight,@pcoatingthickness,@pGalvanizId", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizproduction_AddNew   @pDrawingNo,@pQty,@pmcweight,@pglweight,@pcoatingthickness,@pGalvanizId", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6);
                     Res = Convert.ToInt32(ReturnValue.Value);
                     if (Res >= 0)
                     {
@@ -208,14 +205,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame5 = new SqlParameter("pglweight", glweight);
             SqlParameter SqlParame6 = new SqlParameter("pcoatingthickness", coatingthickness);
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizproduction_Edit   @pGalvanizproductId,@pDrawingNo,@pQty,@pmcweight,@pglweight,@pcoatingthickness", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizproduction_Edit   @pGalvanizproductId,@pDrawingNo,@pQty,@pmcweight,@pglweight,@pcoatingthickness", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6);
                     Res = Convert.ToInt32(ReturnValue.Value);
                     if (Res >= 0)
                     {
@@ -261,14 +257,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame4= new SqlParameter("pReason",Reason);
             SqlParameter SqlParame5 = new SqlParameter("ppartchange",partchange);
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizbreckdown_AddNew @pGalvanizId,@pStarttime,@pStopTime,@pReason,@ppartchange", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizbreckdown_AddNew @pGalvanizId,@pStarttime,@pStopTime,@pReason,@ppartchange", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5);
                     Res = Convert.ToInt32(ReturnValue.Value);
                     if (Res >= 0)
                     {
@@ -303,14 +298,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame4 = new SqlParameter("pReason", Reason);
             SqlParameter SqlParame5 = new SqlParameter("ppartchange", partchange);
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizbreckdown_edit @pGalvanizbreakkId,@pStarttime,@pStopTime,@pReason,@ppartchange", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizbreckdown_edit @pGalvanizbreakkId,@pStarttime,@pStopTime,@pReason,@ppartchange", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5);
                     Res = Convert.ToInt32(ReturnValue.Value);
                     if (Res >= 0)
                     {
@@ -355,14 +349,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame3 = new SqlParameter("preceived", received);
             SqlParameter SqlParame4 = new SqlParameter("pissue", issue);
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizshopmateriyalstock_AddNew   @pGalvanizId,@pItemname,@preceived,@pissue", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizshopmateriyalstock_AddNew   @pGalvanizId,@pItemname,@preceived,@pissue", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4);
                     Res = Convert.ToInt32(ReturnValue.Value);
                     if (Res >= 0)
                     {
@@ -396,14 +389,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame3 = new SqlParameter("preceived", received);
             SqlParameter SqlParame4 = new SqlParameter("pissue", issue);
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizshopmateriyalstock_edit  @pGalvanizMaterialId,@pItemname,@preceived,@pissue", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Galvanizshopmateriyalstock_edit  @pGalvanizMaterialId,@pItemname,@preceived,@pissue", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4);
                     Res = Convert.ToInt32(ReturnValue.Value);
 
                     if (Res >= 0)

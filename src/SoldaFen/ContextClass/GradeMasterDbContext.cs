@@ -47,14 +47,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame5 = new SqlParameter("pStatus", Status);
 
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_GradeMaster_AddNew @pGrade_Name,@pIsActive,@pUserID,@pFinalYear,@pStatus", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_GradeMaster_AddNew @pGrade_Name,@pIsActive,@pUserID,@pFinalYear,@pStatus", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5);
                     Res = Convert.ToInt32(ReturnValue.Value);
                     if (Res >= 0)
                     {
@@ -90,14 +89,13 @@ namespace SoldaFen.ContextClass
             SqlParameter SqlParame5 = new SqlParameter("pFinalYear", FinalYear);
             SqlParameter SqlParame6 = new SqlParameter("pStatus", Status);
 
-            var DtbA = Database;
-            using (var DbTransaction = DtbA.BeginTransaction())
+            using (var DbTransaction = Database.BeginTransaction())
             {
                 int Res = 0;
 
                 try
                 {
-                    DtbA.ExecuteSqlCommand("Exec @ReturnValue = Sp_GradeMaster_Edit @pGrade_ID,@pGrade_Name,@pIsActive,@pUserID,@pFinalYear,@pStatus", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6);
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_GradeMaster_Edit @pGrade_ID,@pGrade_Name,@pIsActive,@pUserID,@pFinalYear,@pStatus", ReturnValue, SqlParame1, SqlParame2, SqlParame3, SqlParame4, SqlParame5, SqlParame6);
                     Res = Convert.ToInt32(ReturnValue.Value);
 
                     if (Res >= 0)

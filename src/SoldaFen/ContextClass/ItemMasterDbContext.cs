@@ -15,8 +15,7 @@ namespace SoldaFen.ContextClass
         {
             Database.SetInitializer<ItemMasterDbContext>(null);
 
-            var depotBossCollege = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
-            Database.Connection.ConnectionString = depotBossCollege;
+            Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
 
         public DbSet<ItemMaster> User { get; set; }

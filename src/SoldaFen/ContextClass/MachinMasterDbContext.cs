@@ -15,8 +15,7 @@ namespace SoldaFen.ContextClass
         {
             Database.SetInitializer<MachinMasterDbContext>(null);
 
-            var depotBossCollege = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
-            Database.Connection.ConnectionString = depotBossCollege;
+            Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
 
         //here we can call any stored procedure and get result
