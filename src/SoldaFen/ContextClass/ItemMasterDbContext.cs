@@ -67,7 +67,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pMaterialType = new SqlParameter("pMaterialType", MaterialType);
             SqlParameter pGalvanizeWeight = new SqlParameter("pGalvanizeWeight", GalvanizeWeight);
 
-            using (var dbContext = Database.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 Int32 Result = 0;
                 try
@@ -76,19 +76,19 @@ namespace SoldaFen.ContextClass
                     Result = Convert.ToInt32(pReturnValue.Value);
                     if (Result < 0)
                     {
-                        dbContext.Rollback();
+                        dbContextTransaction.Rollback();
                         GetErrorDescription(Result, ref errorDesc);
                     }
                     else
                     {
-                        dbContext.Commit();
+                        dbContextTransaction.Commit();
                         SaveChanges();
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    dbContext.Rollback();
+                    dbContextTransaction.Rollback();
                     Result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -127,7 +127,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pMaterialType = new SqlParameter("pMaterialType", MaterialType);
             SqlParameter pGalvanizeWeight = new SqlParameter("pGalvanizeWeight", GalvanizeWeight);
 
-            using (var dbContext = Database.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 Int32 Result = 0;
                 try
@@ -136,19 +136,19 @@ namespace SoldaFen.ContextClass
                     Result = Convert.ToInt32(pReturnValue.Value);
                     if (Result < 0)
                     {
-                        dbContext.Rollback();
+                        dbContextTransaction.Rollback();
                         GetErrorDescription(Result, ref errorDesc);
                     }
                     else
                     {
-                        dbContext.Commit();
+                        dbContextTransaction.Commit();
                         SaveChanges();
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    dbContext.Rollback();
+                    dbContextTransaction.Rollback();
                     Result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

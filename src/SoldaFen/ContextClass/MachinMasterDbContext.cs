@@ -40,7 +40,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pMachinTypeId = new SqlParameter("pMachinTypeId", MachinTypeId);
             SqlParameter pMachinName = new SqlParameter("pMachinName", MachinName);
 
-            using (var dbContext = Database.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 Int32 Result = 0;
                 try
@@ -49,19 +49,19 @@ namespace SoldaFen.ContextClass
                     Result = Convert.ToInt32(pReturnValue.Value);
                     if (Result < 0)
                     {
-                        dbContext.Rollback();
+                        dbContextTransaction.Rollback();
                         GetErrorDescription(Result, ref errorDesc);
                     }
                     else
                     {
-                        dbContext.Commit();
+                        dbContextTransaction.Commit();
                         SaveChanges();
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    dbContext.Rollback();
+                    dbContextTransaction.Rollback();
                     Result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -80,7 +80,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pMachinTypeId = new SqlParameter("pMachinTypeId", MachinTypeId);
             SqlParameter pMachinName = new SqlParameter("pMachinName", MachinName);
 
-            using (var dbContext = Database.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 Int32 Result = 0;
                 try
@@ -89,19 +89,19 @@ namespace SoldaFen.ContextClass
                     Result = Convert.ToInt32(pReturnValue.Value);
                     if (Result < 0)
                     {
-                        dbContext.Rollback();
+                        dbContextTransaction.Rollback();
                         GetErrorDescription(Result, ref errorDesc);
                     }
                     else
                     {
-                        dbContext.Commit();
+                        dbContextTransaction.Commit();
                         SaveChanges();
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    dbContext.Rollback();
+                    dbContextTransaction.Rollback();
                     Result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -37,7 +37,7 @@ namespace SoldaFen.ContextClass
 
             SqlParameter pMachineType = new SqlParameter("pMachineType", MachineType);
 
-            using (var dbContext = Database.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 Int32 Result = 0;
                 try
@@ -46,19 +46,19 @@ namespace SoldaFen.ContextClass
                     Result = Convert.ToInt32(pReturnValue.Value);
                     if (Result < 0)
                     {
-                        dbContext.Rollback();
+                        dbContextTransaction.Rollback();
                         GetErrorDescription(Result, ref errorDesc);
                     }
                     else
                     {
-                        dbContext.Commit();
+                        dbContextTransaction.Commit();
                         SaveChanges();
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    dbContext.Rollback();
+                    dbContextTransaction.Rollback();
                     Result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -76,7 +76,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pId = new SqlParameter("pId", Id);
             SqlParameter pMachineType = new SqlParameter("pMachineType", MachineType);
 
-            using (var dbContext = Database.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 Int32 Result = 0;
                 try
@@ -85,19 +85,19 @@ namespace SoldaFen.ContextClass
                     Result = Convert.ToInt32(pReturnValue.Value);
                     if (Result < 0)
                     {
-                        dbContext.Rollback();
+                        dbContextTransaction.Rollback();
                         GetErrorDescription(Result, ref errorDesc);
                     }
                     else
                     {
-                        dbContext.Commit();
+                        dbContextTransaction.Commit();
                         SaveChanges();
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    dbContext.Rollback();
+                    dbContextTransaction.Rollback();
                     Result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

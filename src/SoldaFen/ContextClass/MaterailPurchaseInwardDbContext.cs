@@ -55,7 +55,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pFinalYear = new SqlParameter("pFinalYear", FinalYear);
             SqlParameter pStatus = new SqlParameter("pStatus", Status);
 
-            using (var dbContext = Database.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 Int32 Result = 0;
                 try
@@ -64,19 +64,19 @@ namespace SoldaFen.ContextClass
                     Result = Convert.ToInt32(pReturnValue.Value);
                     if (Result < 0)
                     {
-                        dbContext.Rollback();
+                        dbContextTransaction.Rollback();
                         GetErrorDescription(Result, ref errorDesc);
                     }
                     else
                     {
-                        dbContext.Commit();
+                        dbContextTransaction.Commit();
                         SaveChanges();
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    dbContext.Rollback();
+                    dbContextTransaction.Rollback();
                     Result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -105,7 +105,7 @@ namespace SoldaFen.ContextClass
             SqlParameter pFinalYear = new SqlParameter("pFinalYear", FinalYear);
             SqlParameter pStatus = new SqlParameter("pStatus", Status);
 
-            using (var dbContext = Database.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 Int32 Result = 0;
                 try
@@ -114,19 +114,19 @@ namespace SoldaFen.ContextClass
                     Result = Convert.ToInt32(pReturnValue.Value);
                     if (Result < 0)
                     {
-                        dbContext.Rollback();
+                        dbContextTransaction.Rollback();
                         GetErrorDescription(Result, ref errorDesc);
                     }
                     else
                     {
-                        dbContext.Commit();
+                        dbContextTransaction.Commit();
                         SaveChanges();
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    dbContext.Rollback();
+                    dbContextTransaction.Rollback();
                     Result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
