@@ -385,7 +385,7 @@ namespace SoldaFen
             errorDesc = "";
             try
             {
-                ProductionUnitDbcontext Db = new ProductionUnitDbcontext();
+                ProductionUnitDbContext Db = new ProductionUnitDbContext();
                 isSuccess = Db.ProductionUnitMaster_AddNew(UnitName, IsActive, UserID, FinalYear, Status, ref errorDesc);
 
             }
@@ -404,7 +404,7 @@ namespace SoldaFen
             errorDesc = "";
             try
             {
-                ProductionUnitDbcontext Db = new ProductionUnitDbcontext();
+                ProductionUnitDbContext Db = new ProductionUnitDbContext();
                 isSuccess = Db.UnitMaster_Edit(ProductionId, UnitName, IsActive, UserID, FinalYear, Status, ref errorDesc);
 
             }
@@ -420,7 +420,7 @@ namespace SoldaFen
         public List<ProductionUnitMaster> GetAllProductionUnitMaster(int ProductionId)
         {
             List<ProductionUnitMaster> ProductionUnit = new List<ProductionUnitMaster>();
-            ProductionUnitDbcontext Db = new ProductionUnitDbcontext();
+            ProductionUnitDbContext Db = new ProductionUnitDbContext();
             ProductionUnit = Db.ProductionUnitMaster_GetAll(ProductionId);
             return ProductionUnit;
         }
@@ -1049,7 +1049,7 @@ namespace SoldaFen
             errorDesc = "";
             try
             {
-                MaterailPurchaseInwardDbCOntext Db = new MaterailPurchaseInwardDbCOntext();
+                MaterailPurchaseInwardDbContext Db = new MaterailPurchaseInwardDbContext();
                 isSuccess = Db.MaterailPurchaseInward_AddNew(Date, VendorName, UnitName, Item, Qty, Rate, Amount, Remarks, IsActive, UserID, FinalYear, Status, ref errorDesc);
             }
             catch (Exception ex)
@@ -1066,7 +1066,7 @@ namespace SoldaFen
             errorDesc = "";
             try
             {
-                MaterailPurchaseInwardDbCOntext Db = new MaterailPurchaseInwardDbCOntext();
+                MaterailPurchaseInwardDbContext Db = new MaterailPurchaseInwardDbContext();
                 isSuccess = Db.MaterailPurchaseInward_Edit(MaterialPurchaseInword_ID, Date, VendorName, UnitName, Item, Qty, Rate, Amount, Remarks, IsActive, UserID, FinalYear, Status, ref errorDesc);
             }
             catch (Exception ex)
@@ -1080,7 +1080,7 @@ namespace SoldaFen
         public List<MaterailPurchaseInward> GetAllMaterailPurchaseInwardMaster(int MaterialPurchaseInword_ID)
         {
             List<MaterailPurchaseInward> MaterailPurchaseInwardObj = new List<MaterailPurchaseInward>();
-            MaterailPurchaseInwardDbCOntext Db = new MaterailPurchaseInwardDbCOntext();
+            MaterailPurchaseInwardDbContext Db = new MaterailPurchaseInwardDbContext();
             MaterailPurchaseInwardObj = Db.MaterailPurchaseInward_GetAll(MaterialPurchaseInword_ID);
             return MaterailPurchaseInwardObj;
         }
@@ -1616,7 +1616,7 @@ namespace SoldaFen
             Object = Db.DailyFoundryproductionthree_GetAll(Id, FpId);
             return Object;
         }
-        //End DailyFoundryProductiondbContext - 15-03-2023
+        //End DailyFoundryProductionDbContext - 15-03-2023
 
 
 

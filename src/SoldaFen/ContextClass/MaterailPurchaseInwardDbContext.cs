@@ -9,11 +9,11 @@ using System.Linq;
 
 namespace SoldaFen.ContextClass
 {
-    public class MaterailPurchaseInwardDbCOntext : DbContext
+    public class MaterailPurchaseInwardDbContext : DbContext
     {
-        public MaterailPurchaseInwardDbCOntext()
+        public MaterailPurchaseInwardDbContext()
         {
-            Database.SetInitializer<MaterailPurchaseInwardDbCOntext>(null);
+            Database.SetInitializer<MaterailPurchaseInwardDbContext>(null);
 
             Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }

@@ -10,11 +10,11 @@ using System.Web;
 
 namespace SoldaFen.ContextClass
 {
-    public class ProductionUnitDbcontext : DbContext
+    public class ProductionUnitDbContext : DbContext
     {
-        public ProductionUnitDbcontext()
+        public ProductionUnitDbContext()
         {
-            Database.SetInitializer<ProductionUnitDbcontext>(null);
+            Database.SetInitializer<ProductionUnitDbContext>(null);
             this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
 
