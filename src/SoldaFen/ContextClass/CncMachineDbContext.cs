@@ -52,13 +52,12 @@ namespace SoldaFen.ContextClass
             param6.Direction = System.Data.ParameterDirection.Output;
             var param13 = new SqlParameter("pMachinMasterId", MachinMasterId);
 
-            var Ctx = Database;
-            using (var dbContextTransaction = Ctx.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 int ret1 = 0;
                 try
                 {
-                    Ctx.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachine_AddNew  @pDocNo,@pMetalType,@pDate,@pdayShift,@pNightShift,@pCmpid OUT,@pMachinMasterId",
+                    Database.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachine_AddNew  @pDocNo,@pMetalType,@pDate,@pdayShift,@pNightShift,@pCmpid OUT,@pMachinMasterId",
                         ret, param, param2, param3, param4, param5, param6, param13);
 
                     ret1 = Convert.ToInt32(ret.Value);
@@ -116,13 +115,12 @@ namespace SoldaFen.ContextClass
             var param25 = new SqlParameter("pActualDimensionsthree", ActualDimensionsthree);
             var param26 = new SqlParameter("pActualDimensionsfour", ActualDimensionsfour);
             var param27 = new SqlParameter("pActualDimensionsfive", ActualDimensionsfive);
-            var Ctx = Database;
-            using (var dbContextTransaction = Ctx.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 int ret1 = 0;
                 try
                 {
-                    Ctx.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachineone_AddNew  @pTimeFromTo,@pDrawingNo,@pOperatorName,@pJobTitle,@pCycleTimeMachin,@pCycleTimeClamp,@pTotalTime,@pTargetQuantity,@pTargetActual,@pRemarks,@pRequiredDimensions,@pRequiredDimensionstwo,@pRequiredDimensionsthree,@pActualDimensions,@pReadingOpening,@pReadingClosing,@pTotalReading,@pCncId,@pTimeFromEnd,@pCycleTotalTime,@pRequiredDimensionsfour,@pRequiredDimensionsfive,@pActualDimensionstwo,@pActualDimensionsthree,@pActualDimensionsfour,@pActualDimensionsfive",
+                    Database.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachineone_AddNew  @pTimeFromTo,@pDrawingNo,@pOperatorName,@pJobTitle,@pCycleTimeMachin,@pCycleTimeClamp,@pTotalTime,@pTargetQuantity,@pTargetActual,@pRemarks,@pRequiredDimensions,@pRequiredDimensionstwo,@pRequiredDimensionsthree,@pActualDimensions,@pReadingOpening,@pReadingClosing,@pTotalReading,@pCncId,@pTimeFromEnd,@pCycleTotalTime,@pRequiredDimensionsfour,@pRequiredDimensionsfive,@pActualDimensionstwo,@pActualDimensionsthree,@pActualDimensionsfour,@pActualDimensionsfive",
                    ret, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param, param20, param21, param22, param23, param24, param25, param26, param27);
 
                     ret1 = Convert.ToInt32(ret.Value);
@@ -161,13 +159,12 @@ namespace SoldaFen.ContextClass
             var param5 = new SqlParameter("pMake", Make);
             var param6 = new SqlParameter("pReason", Reason);
 
-            var Ctx = Database;
-            using (var dbContextTransaction = Ctx.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 int ret1 = 0;
                 try
                 {
-                    Ctx.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachinetwo_AddNew  @pToolType,@pInsertCorner,@pInsert,@pMake,@pReason,@pCncId",
+                    Database.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachinetwo_AddNew  @pToolType,@pInsertCorner,@pInsert,@pMake,@pReason,@pCncId",
                         ret, param2, param3, param4, param5, param6, param);
 
                     ret1 = Convert.ToInt32(ret.Value);
@@ -227,13 +224,12 @@ namespace SoldaFen.ContextClass
             var param6 = new SqlParameter("pdayShift", dayShift);
             var param7 = new SqlParameter("pNightShift", NightShift);
             var param14 = new SqlParameter("pMachinMasterId", MachinMasterId);
-            var Ctx = Database;
-            using (var dbContextTransaction = Ctx.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 int ret1 = 0;
                 try
                 {
-                    Ctx.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachine_Edit  @pCncId,@pDocNo,@pMetalType,@pDate,@pdayShift,@pNightShift,@pMachinMasterId",
+                    Database.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachine_Edit  @pCncId,@pDocNo,@pMetalType,@pDate,@pdayShift,@pNightShift,@pMachinMasterId",
                        ret, param1, param2, param4, param5, param6, param7, param14);
                     ret1 = Convert.ToInt32(ret.Value);
                     if (ret1 < 0)
@@ -288,13 +284,12 @@ namespace SoldaFen.ContextClass
             var param24 = new SqlParameter("pActualDimensionsthree", ActualDimensionsthree);
             var param25 = new SqlParameter("pActualDimensionsfour", ActualDimensionsfour);
             var param26 = new SqlParameter("pActualDimensionsfive", ActualDimensionsfive);
-            var Ctx = Database;
-            using (var dbContextTransaction = Ctx.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 int ret1 = 0;
                 try
                 {
-                    Ctx.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachineone_Edit  @pCncId1,@pTimeFromTo,@pDrawingNo,@pOperatorName,@pJobTitle,@pCycleTimeMachin,@pCycleTimeClamp,@pTotalTime,@pTargetQuantity,@pTargetActual,@pRemarks,@pRequiredDimensions,@pRequiredDimensionstwo,@pRequiredDimensionsthree,@pActualDimensions,@pReadingOpening,@pReadingClosing,@pTotalReading,@pTimeFromEnd,@pCycleTotalTime,@pRequiredDimensionsfour,@pRequiredDimensionsfive,@pActualDimensionstwo,@pActualDimensionsthree,@pActualDimensionsfour,@pActualDimensionsfive",
+                    Database.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachineone_Edit  @pCncId1,@pTimeFromTo,@pDrawingNo,@pOperatorName,@pJobTitle,@pCycleTimeMachin,@pCycleTimeClamp,@pTotalTime,@pTargetQuantity,@pTargetActual,@pRemarks,@pRequiredDimensions,@pRequiredDimensionstwo,@pRequiredDimensionsthree,@pActualDimensions,@pReadingOpening,@pReadingClosing,@pTotalReading,@pTimeFromEnd,@pCycleTotalTime,@pRequiredDimensionsfour,@pRequiredDimensionsfive,@pActualDimensionstwo,@pActualDimensionsthree,@pActualDimensionsfour,@pActualDimensionsfive",
                         ret, param, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20, param21, param22, param23, param24, param25, param26);
 
                     ret1 = Convert.ToInt32(ret.Value);
@@ -332,13 +327,12 @@ namespace SoldaFen.ContextClass
             var param5 = new SqlParameter("pMake", Make);
             var param6 = new SqlParameter("pReason", Reason);
 
-            var Ctx = Database;
-            using (var dbContextTransaction = Ctx.BeginTransaction())
+            using (var dbContextTransaction = Database.BeginTransaction())
             {
                 int ret1 = 0;
                 try
                 {
-                    Ctx.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachinetwo_Edit  @pCncId2,@pToolType,@pInsertCorner,@pInsert,@pMake,@pReason",
+                    Database.ExecuteSqlCommand(@"Exec @ReturnValue = Sp_CncMachinetwo_Edit  @pCncId2,@pToolType,@pInsertCorner,@pInsert,@pMake,@pReason",
                         ret, param, param2, param3, param4, param5, param6);
 
                     ret1 = Convert.ToInt32(ret.Value);

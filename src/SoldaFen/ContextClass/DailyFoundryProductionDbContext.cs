@@ -74,13 +74,12 @@ namespace SoldaFen.ContextClass
             SqlParameter param21 = new SqlParameter("pDieoperatorfive", Dieoperatorfive);
             SqlParameter param22 = new SqlParameter("pDieoperatorsix", Dieoperatorsix);
 
-            var _result = this.Database;
-            using (DbContextTransaction dbTran = _result.BeginTransaction())
+            using (DbContextTransaction dbTran = this.Database.BeginTransaction())
             {
                 int result = 0;
                 try
                 {
-                    _result.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProduction_AddNew  @pDate,@pDocNo,@pUnitid,@pMetalId,@pMeltingoperatorone,@pMeltingoperatortwo,@pDieoperatorone,@pDieoperatortwo,@pDieoperatorthree,@pOpreading,@pClreading,@pFcStarttime,@pFcFinishtime,@pPowerAverage,@pDrossWeight,@pInwardRiserWeight,@pInwardTurningWeight,@pInwardRejectionWeight,@pFpId OUT,@pDieoperatorfour,@pDieoperatorfive,@pDieoperatorsix", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20, param21, param22);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProduction_AddNew  @pDate,@pDocNo,@pUnitid,@pMetalId,@pMeltingoperatorone,@pMeltingoperatortwo,@pDieoperatorone,@pDieoperatortwo,@pDieoperatorthree,@pOpreading,@pClreading,@pFcStarttime,@pFcFinishtime,@pPowerAverage,@pDrossWeight,@pInwardRiserWeight,@pInwardTurningWeight,@pInwardRejectionWeight,@pFpId OUT,@pDieoperatorfour,@pDieoperatorfive,@pDieoperatorsix", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20, param21, param22);
 
                     result = Convert.ToInt32(param_ReturnValue.Value);
                     FpId = Convert.ToInt32(param19.Value);
@@ -144,13 +143,12 @@ namespace SoldaFen.ContextClass
             SqlParameter param21 = new SqlParameter("pDieoperatorfive", Dieoperatorfive);
             SqlParameter param22 = new SqlParameter("pDieoperatorsix", Dieoperatorsix);
 
-            var _result = this.Database;
-            using (DbContextTransaction dbTran = _result.BeginTransaction())
+            using (DbContextTransaction dbTran = this.Database.BeginTransaction())
             {
                 int result = 0;
                 try
                 {
-                    _result.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProduction_Edit  @pFpId,@pDate,@pDocNo,@pUnitid,@pMetalId,@pMeltingoperatorone,@pMeltingoperatortwo,@pDieoperatorone,@pDieoperatortwo,@pDieoperatorthree,@pOpreading,@pClreading,@pFcStarttime,@pFcFinishtime,@pPowerAverage,@pDrossWeight,@pInwardRiserWeight,@pInwardTurningWeight,@pInwardRejectionWeight,@pDieoperatorfour,@pDieoperatorfive,@pDieoperatorsix", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20, param21, param22);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProduction_Edit  @pFpId,@pDate,@pDocNo,@pUnitid,@pMetalId,@pMeltingoperatorone,@pMeltingoperatortwo,@pDieoperatorone,@pDieoperatortwo,@pDieoperatorthree,@pOpreading,@pClreading,@pFcStarttime,@pFcFinishtime,@pPowerAverage,@pDrossWeight,@pInwardRiserWeight,@pInwardTurningWeight,@pInwardRejectionWeight,@pDieoperatorfour,@pDieoperatorfive,@pDieoperatorsix", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20, param21, param22);
 
                     result = Convert.ToInt32(param_ReturnValue.Value);
                     FpId = Convert.ToInt32(param1.Value);
@@ -217,13 +215,12 @@ namespace SoldaFen.ContextClass
             SqlParameter param19 = new SqlParameter("pAtb", Atb);
             SqlParameter param20 = new SqlParameter("pAtbqty", Atbqty);
 
-            var _result = this.Database;
-            using (DbContextTransaction dbTran = _result.BeginTransaction())
+            using (DbContextTransaction dbTran = this.Database.BeginTransaction())
             {
                 int result = 0;
                 try
                 {
-                    _result.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductionOne_AddNew   @pFpId,@pHeatNo,@pAlloyIngotWeight,@pAlloyIngotPcs,@pRejectionWeight,@pReasonForRejection,@pRiserWeight,@pTurningWeight,@pPouringEndTime,@pMetalTemp,@pAtbrenorFive,@pAsrtenNoofPc,@pMagnesium,@pN2DeGassingTime,@pGr530,@pCoverAlFlux,@pRejectionNo,@pMetalgradId,@pAtb,@pAtbqty", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductionOne_AddNew   @pFpId,@pHeatNo,@pAlloyIngotWeight,@pAlloyIngotPcs,@pRejectionWeight,@pReasonForRejection,@pRiserWeight,@pTurningWeight,@pPouringEndTime,@pMetalTemp,@pAtbrenorFive,@pAsrtenNoofPc,@pMagnesium,@pN2DeGassingTime,@pGr530,@pCoverAlFlux,@pRejectionNo,@pMetalgradId,@pAtb,@pAtbqty", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20);
 
                     result = Convert.ToInt32(param_ReturnValue.Value);
                     FpId = Convert.ToInt32(param1.Value);
@@ -283,13 +280,12 @@ namespace SoldaFen.ContextClass
             SqlParameter param19 = new SqlParameter("pAtb", Atb);
             SqlParameter param20 = new SqlParameter("pAtbqty", Atbqty);
 
-            var _result = this.Database;
-            using (DbContextTransaction dbTran = _result.BeginTransaction())
+            using (DbContextTransaction dbTran = this.Database.BeginTransaction())
             {
                 int result = 0;
                 try
                 {
-                    _result.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductionone_Edit   @pFqId1,@pHeatNo,@pAlloyIngotWeight,@pAlloyIngotPcs,@pRejectionWeight,@pReasonForRejection,@pRiserWeight,@pTurningWeight,@pPouringEndTime,@pMetalTemp,@pAtbrenorFive,@pAsrtenNoofPc,@pMagnesium,@pN2DeGassingTime,@pGr530,@pCoverAlFlux,@pRejectionNo,@pMetalgradId,@pAtb,@pAtbqty", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductionone_Edit   @pFqId1,@pHeatNo,@pAlloyIngotWeight,@pAlloyIngotPcs,@pRejectionWeight,@pReasonForRejection,@pRiserWeight,@pTurningWeight,@pPouringEndTime,@pMetalTemp,@pAtbrenorFive,@pAsrtenNoofPc,@pMagnesium,@pN2DeGassingTime,@pGr530,@pCoverAlFlux,@pRejectionNo,@pMetalgradId,@pAtb,@pAtbqty", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9, param10, param11, param12, param13, param14, param15, param16, param17, param18, param19, param20);
 
                     result = Convert.ToInt32(param_ReturnValue.Value);
 
@@ -343,13 +339,12 @@ namespace SoldaFen.ContextClass
             SqlParameter param8 = new SqlParameter("pNo", No);
             SqlParameter param9 = new SqlParameter("pReason", Reason);
 
-            var _result = this.Database;
-            using (DbContextTransaction dbTran = _result.BeginTransaction())
+            using (DbContextTransaction dbTran = this.Database.BeginTransaction())
             {
                 int result = 0;
                 try
                 {
-                    _result.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductiontwo_AddNew   @pFpId,@pHeatNo,@pInsertCorner,@pItemNo,@pNoofPcs,@pWeightInKg,@pRejectionPcs,@pNo,@pReason", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductiontwo_AddNew   @pFpId,@pHeatNo,@pInsertCorner,@pItemNo,@pNoofPcs,@pWeightInKg,@pRejectionPcs,@pNo,@pReason", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9);
 
                     result = Convert.ToInt32(param_ReturnValue.Value);
                     FpId = Convert.ToInt32(param1.Value);
@@ -396,13 +391,12 @@ namespace SoldaFen.ContextClass
             SqlParameter param8 = new SqlParameter("pNo", No);
             SqlParameter param9 = new SqlParameter("pReason", Reason);
 
-            var _result = this.Database;
-            using (DbContextTransaction dbTran = _result.BeginTransaction())
+            using (DbContextTransaction dbTran = this.Database.BeginTransaction())
             {
                 int result = 0;
                 try
                 {
-                    _result.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductiontwo_Edit   @pFqId2,@pHeatNo,@pInsertCorner,@pItemNo,@pNoofPcs,@pWeightInKg,@pRejectionPcs,@pNo,@pReason", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductiontwo_Edit   @pFqId2,@pHeatNo,@pInsertCorner,@pItemNo,@pNoofPcs,@pWeightInKg,@pRejectionPcs,@pNo,@pReason", param_ReturnValue, param1, param2, param3, param4, param5, param6, param7, param8, param9);
 
                     result = Convert.ToInt32(param_ReturnValue.Value);
 
@@ -450,13 +444,12 @@ namespace SoldaFen.ContextClass
             SqlParameter param3 = new SqlParameter("pDgasStartTime", DgasStartTime);
             SqlParameter param4 = new SqlParameter("pDgasEndTime", DgasEndTime);
 
-            var _result = this.Database;
-            using (DbContextTransaction dbTran = _result.BeginTransaction())
+            using (DbContextTransaction dbTran = this.Database.BeginTransaction())
             {
                 int result = 0;
                 try
                 {
-                    _result.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductionthree_AddNew   @pFpId,@pHeatNo,@pDgasStartTime,@pDgasEndTime", param_ReturnValue, param1, param2, param3, param4);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductionthree_AddNew   @pFpId,@pHeatNo,@pDgasStartTime,@pDgasEndTime", param_ReturnValue, param1, param2, param3, param4);
 
                     result = Convert.ToInt32(param_ReturnValue.Value);
                     FpId = Convert.ToInt32(param1.Value);
@@ -497,13 +490,12 @@ namespace SoldaFen.ContextClass
             SqlParameter param3 = new SqlParameter("pDgasStartTime", DgasStartTime);
             SqlParameter param4 = new SqlParameter("pDgasEndTime", DgasEndTime);
 
-            var _result = this.Database;
-            using (DbContextTransaction dbTran = _result.BeginTransaction())
+            using (DbContextTransaction dbTran = this.Database.BeginTransaction())
             {
                 int result = 0;
                 try
                 {
-                    _result.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductionthree_Edit   @pId,@pHeatNo,@pDgasStartTime,@pDgasEndTime", param_ReturnValue, param1, param2, param3, param4);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_DailyFoundayProductionthree_Edit   @pId,@pHeatNo,@pDgasStartTime,@pDgasEndTime", param_ReturnValue, param1, param2, param3, param4);
 
                     result = Convert.ToInt32(param_ReturnValue.Value);
 

@@ -59,14 +59,13 @@ namespace SoldaFen.ContextClass
             p11.Direction = ParameterDirection.Output;
 
 
-            var context = this.Database;
-            using (var DbContextTransaction = context.BeginTransaction())
+            using (var DbContextTransaction = this.Database.BeginTransaction())
             {
                 int pDocType = 0;
                 try
                 {
 
-                    context.ExecuteSqlCommand("Exec @ReturnValue = Sp_HardnessRecord_AddNew @pDocNo,@pMetalType,@pDate,@pTypeofTretmentHt,@pTypeofTretmentCast,@pMateriyalGrade,@pDrawingNo,@pLotQty,@pRemarks,@pHrId OUT", p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_HardnessRecord_AddNew @pDocNo,@pMetalType,@pDate,@pTypeofTretmentHt,@pTypeofTretmentCast,@pMateriyalGrade,@pDrawingNo,@pLotQty,@pRemarks,@pHrId OUT", p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11);
 
                     pDocType = Convert.ToInt32(p1.Value);
                     HrId = Convert.ToInt32(p11.Value);
@@ -106,14 +105,13 @@ namespace SoldaFen.ContextClass
             SqlParameter p6 = new SqlParameter("pHrId", HrId);
 
 
-            var context = this.Database;
-            using (var DbContextTransaction = context.BeginTransaction())
+            using (var DbContextTransaction = this.Database.BeginTransaction())
             {
                 int pDocType = 0;
                 try
                 {
 
-                    context.ExecuteSqlCommand("Exec @ReturnValue = Sp_HardnessLotQty_AddNew  @pPerLotQty,@pHardnesObtain,@pHrId", p1, p4, p5, p6);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_HardnessLotQty_AddNew  @pPerLotQty,@pHardnesObtain,@pHrId", p1, p4, p5, p6);
 
                     pDocType = Convert.ToInt32(p1.Value);
 
@@ -150,14 +148,13 @@ namespace SoldaFen.ContextClass
             SqlParameter p5 = new SqlParameter("pHardnesObtain", HardnesObtain);
 
 
-            var context = this.Database;
-            using (var DbContextTransaction = context.BeginTransaction())
+            using (var DbContextTransaction = this.Database.BeginTransaction())
             {
                 int pDocType = 0;
                 try
                 {
 
-                    context.ExecuteSqlCommand("Exec @ReturnValue = Sp_HardnessLotQty_Edit @pHlId,@pPerLotQty,@pHardnesObtain", p1, p2, p3, p5);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_HardnessLotQty_Edit @pHlId,@pPerLotQty,@pHardnesObtain", p1, p2, p3, p5);
 
                     pDocType = Convert.ToInt32(p1.Value);
 
@@ -217,14 +214,13 @@ namespace SoldaFen.ContextClass
             SqlParameter p10 = new SqlParameter("pLotQty", LotQty);
             SqlParameter p11 = new SqlParameter("pRemarks", Remarks);
 
-            var context = this.Database;
-            using (var DbContextTransaction = context.BeginTransaction())
+            using (var DbContextTransaction = this.Database.BeginTransaction())
             {
                 int pDocType = 0;
                 try
                 {
 
-                    context.ExecuteSqlCommand("Exec @ReturnValue = Sp_HardnessRecord_Edit @pHrId,@pDocNo,@pMetalType,@pDate,@pTypeofTretmentHt,@pTypeofTretmentCast,@pMateriyalGrade,@pDrawingNo,@pLotQty,@pRemarks", p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_HardnessRecord_Edit @pHrId,@pDocNo,@pMetalType,@pDate,@pTypeofTretmentHt,@pTypeofTretmentCast,@pMateriyalGrade,@pDrawingNo,@pLotQty,@pRemarks", p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11);
                     pDocType = Convert.ToInt32(p1.Value);
 
                     if (pDocType < 0)

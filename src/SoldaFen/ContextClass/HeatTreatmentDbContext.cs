@@ -59,14 +59,13 @@ namespace SoldaFen.ContextClass
             SqlParameter p15 = new SqlParameter("pQuenchingtypeof", Quenchingtypeof);
             SqlParameter p21 = new SqlParameter("pRemarks", Remarks);
 
-            var context = this.Database;
-            using (var DbContextTransaction = context.BeginTransaction())
+            using (var DbContextTransaction = this.Database.BeginTransaction())
             {
                 int pDocType = 0;
                 try
                 {
 
-                    context.ExecuteSqlCommand("Exec @ReturnValue = Sp_HeatTreatment_AddNew @pDocNo,@pMetaltype,@pDate,@pDrawingNo,@pNoofpcs,@pwtg,@pTypeofcycle,@pTempsetting,@pSokinghour,@pSokingMinutes,@pStartcycle,@pFinishcycle,@pTotalHours,@pQuenchingtypeof,@pRemarks", p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p21);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_HeatTreatment_AddNew @pDocNo,@pMetaltype,@pDate,@pDrawingNo,@pNoofpcs,@pwtg,@pTypeofcycle,@pTempsetting,@pSokinghour,@pSokingMinutes,@pStartcycle,@pFinishcycle,@pTotalHours,@pQuenchingtypeof,@pRemarks", p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p21);
 
                     pDocType = Convert.ToInt32(p1.Value);
 
@@ -115,14 +114,13 @@ namespace SoldaFen.ContextClass
             SqlParameter p16 = new SqlParameter("pQuenchingtypeof", Quenchingtypeof);
             SqlParameter p17 = new SqlParameter("pRemarks", Remarks);
 
-            var context = this.Database;
-            using (var DbContextTransaction = context.BeginTransaction())
+            using (var DbContextTransaction = this.Database.BeginTransaction())
             {
                 int pDocType = 0;
                 try
                 {
 
-                    context.ExecuteSqlCommand("Exec @ReturnValue = Sp_HeatTreatment_Edit @pHeatId,@pDocNo,@pMetaltype,@pDate,@pDrawingNo,@pNoofpcs,@pwtg,@pTypeofcycle,@pTempsetting,@pSokinghour,@pSokingMinutes,@pStartcycle,@pFinishcycle,@pTotalHours,@pQuenchingtypeof,@pRemarks", p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_HeatTreatment_Edit @pHeatId,@pDocNo,@pMetaltype,@pDate,@pDrawingNo,@pNoofpcs,@pwtg,@pTypeofcycle,@pTempsetting,@pSokinghour,@pSokingMinutes,@pStartcycle,@pFinishcycle,@pTotalHours,@pQuenchingtypeof,@pRemarks", p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17);
 
                     pDocType = Convert.ToInt32(p1.Value);
 

@@ -58,13 +58,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pStatus = new SqlParameter("pStatus", Status);
 
 
-            Database db = this.Database;
-            using (var transaction = db.BeginTransaction())
+            using (var transaction = this.Database.BeginTransaction())
             {
                 int aa = 0;
                 try
                 {
-                    db.ExecuteSqlCommand("Exec @ReturnValue = Sp_OtherMeatlIssue_AddNew @pdate,@pNameOfProcess,@pUnitName,@pItem,@pQty,@pRemarks,@pIsActive,@pUserID,@pFinalYear,@pStatus",
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_OtherMeatlIssue_AddNew @pdate,@pNameOfProcess,@pUnitName,@pItem,@pQty,@pRemarks,@pIsActive,@pUserID,@pFinalYear,@pStatus",
                         new Object[]
                     {
                         returnValue ,
@@ -122,13 +121,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pStatus = new SqlParameter("pStatus", Status);
 
 
-            Database db = this.Database;
-            using (var transaction = db.BeginTransaction())
+            using (var transaction = this.Database.BeginTransaction())
             {
                 int aa = 0;
                 try
                 {
-                    db.ExecuteSqlCommand("Exec @ReturnValue = Sp_OtherMeatlIssue_Edit @pMetalIssueId,@pdate,@pNameOfProcess,@pUnitName,@pItem,@pQty,@pRemarks,@pIsActive,@pUserID,@pFinalYear,@pStatus",
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_OtherMeatlIssue_Edit @pMetalIssueId,@pdate,@pNameOfProcess,@pUnitName,@pItem,@pQty,@pRemarks,@pIsActive,@pUserID,@pFinalYear,@pStatus",
                         new Object[]
                     {
                         returnValue ,

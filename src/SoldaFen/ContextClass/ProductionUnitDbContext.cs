@@ -53,13 +53,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pStatus = new SqlParameter("pStatus", Status);
 
 
-            Database db = this.Database;
-            using (var transaction = db.BeginTransaction())
+            using (var transaction = this.Database.BeginTransaction())
             {
                 int aa = 0;
                 try
                 {
-                    db.ExecuteSqlCommand("Exec @ReturnValue = Sp_ProductionUnitMaster_AddNew @pUnitName,@pIsActive,@pUserID,@pFinalYear,@pStatus",
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_ProductionUnitMaster_AddNew @pUnitName,@pIsActive,@pUserID,@pFinalYear,@pStatus",
                         new Object[]
                     {
                         returnValue ,
@@ -104,13 +103,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pStatus = new SqlParameter("pStatus", Status);
 
 
-            Database db = this.Database;
-            using (var transaction = db.BeginTransaction())
+            using (var transaction = this.Database.BeginTransaction())
             {
                 int aa = 0;
                 try
                 {
-                    db.ExecuteSqlCommand("Exec @ReturnValue = Sp_ProductionUnitMaster_Edit @pProductionId,@pUnitName,@pIsActive,@pUserID,@pFinalYear,@pStatus",
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_ProductionUnitMaster_Edit @pProductionId,@pUnitName,@pIsActive,@pUserID,@pFinalYear,@pStatus",
                         new Object[]
                     {
                         returnValue ,

@@ -48,13 +48,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pIsActive = new SqlParameter("pIsActive", IsActive);
             SqlParameter pStatus = new SqlParameter("pStatus", Status);
             SqlParameter pFinalYear = new SqlParameter("pFinalYear", FinalYear);
-            Database db = this.Database;
-            using (var transaction = db.BeginTransaction())
+            using (var transaction = this.Database.BeginTransaction())
             {
                 int aa = 0;
                 try
                 {
-                    db.ExecuteSqlCommand("Exec @ReturnValue = Sp_Rejectionreason_AddNew @pReasonName,@pIsActive,@pStatus,@pFinalYear",
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Rejectionreason_AddNew @pReasonName,@pIsActive,@pStatus,@pFinalYear",
                         new Object[]
                     {
                         returnValue ,
@@ -95,13 +94,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pIsActive = new SqlParameter("pIsActive", IsActive);
             SqlParameter pStatus = new SqlParameter("pStatus", Status);
             SqlParameter pFinalYear = new SqlParameter("pFinalYear", FinalYear);
-            Database db = this.Database;
-            using (var transaction = db.BeginTransaction())
+            using (var transaction = this.Database.BeginTransaction())
             {
                 int aa = 0;
                 try
                 {
-                    db.ExecuteSqlCommand("Exec @ReturnValue = Sp_Rejectionreason_Edit @pRejectionReasionId,@pReasonName,@pIsActive,@pStatus,@pFinalYear",
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_Rejectionreason_Edit @pRejectionReasionId,@pReasonName,@pIsActive,@pStatus,@pFinalYear",
                         new Object[]
                     {
                         returnValue ,

@@ -43,9 +43,8 @@ namespace SoldaFen.ContextClass
         {
             errorDesc = "";
             SqlParameter returnValue = new SqlParameter("@ReturnValue", System.Data.SqlDbType.Int);           
-            Database db = this.Database;
             returnValue.Direction = ParameterDirection.Output;
-            using (var transaction = db.BeginTransaction())   
+            using (var transaction = this.Database.BeginTransaction())   
             {
                 int aa = 0;
                 try
@@ -70,7 +69,7 @@ namespace SoldaFen.ContextClass
                         SqlParameter pStatus = new SqlParameter("pStatus", Status);
                         SqlParameter pMainId = new SqlParameter("pMainId", MainId);
 
-                        db.ExecuteSqlCommand("Exec @ReturnValue = Sp_RejectionEntry_AddNew @pDate,@pUnitName,@pProcessName,@pItemName,@pRejectQty,@pReason,@pRemarks,@pIsActive,@pUserID,@pFinalYear,@pStatus,@pMainId",                           
+                        this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_RejectionEntry_AddNew @pDate,@pUnitName,@pProcessName,@pItemName,@pRejectQty,@pReason,@pRemarks,@pIsActive,@pUserID,@pFinalYear,@pStatus,@pMainId",                           
                         new Object[]
                     {
                         returnvalue,
@@ -114,9 +113,8 @@ namespace SoldaFen.ContextClass
         {
             errorDesc = "";
             SqlParameter returnValue = new SqlParameter("@ReturnValue", System.Data.SqlDbType.Int);
-            Database db = this.Database;
             returnValue.Direction = ParameterDirection.Output;
-            using (var transaction = db.BeginTransaction())
+            using (var transaction = this.Database.BeginTransaction())
             {
                 int aa = 0;
                 try
@@ -140,7 +138,7 @@ namespace SoldaFen.ContextClass
                         SqlParameter pFinalYear = new SqlParameter("pFinalYear", FinalYear);
                         SqlParameter pStatus = new SqlParameter("pStatus", Status);
                         SqlParameter pMainId = new SqlParameter("pMainId", MainId);
-                        db.ExecuteSqlCommand("Exec @ReturnValue = Sp_RejectionEntry_Edit @pRejection_Id,@pDate,@pUnitName,@pProcessName,@pItemName,@pRejectQty,@pReason,@pRemarks,@pIsActive,@pUserID,@pFinalYear,@pStatus,@pMainId",
+                        this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_RejectionEntry_Edit @pRejection_Id,@pDate,@pUnitName,@pProcessName,@pItemName,@pRejectQty,@pReason,@pRemarks,@pIsActive,@pUserID,@pFinalYear,@pStatus,@pMainId",
                         new Object[]
                     {
                         returnValue,

@@ -76,13 +76,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pCastingMonth = new SqlParameter("pCastingMonth", CastingMonth);
             SqlParameter pDespatchReport = new SqlParameter("pDespatchReport", DespatchReport);
             SqlParameter MonthStocktotalUnit1 = new SqlParameter("pMonthStocktotalUnit", MonthStocktotalUnit);
-            Database db = Database;
-            using (DbContextTransaction transaction = db.BeginTransaction())
+            using (DbContextTransaction transaction = Database.BeginTransaction())
             {
                 int k = 0;
                 try
                 {
-                    db.ExecuteSqlCommand("Exec @ReturnValue = Sp_userright_AddNew  @pEmployId,@pItemTypeMaster,@pMetalMaster,@pMetalGradeMaster,@pShiftMaster,@pProductionUnitMaster,@pStageProcessMaster,@pRejectionReasonMaster,@pItemMaster, @pCustomerMaster,@pEmployeeMaster,@pVendorMaster,@pChangePassword,@pHeatTreatment,@pDailyFoundryProduction,@pMeltingPlanning,@pMaterialPurchaseInward,@pOrderIRNForProductionPlaning, @pOtherMetalIssue,@pFuranceLogSheet,@pCastingHardness,@pRejectionEntry,@pDisposalEntry,@pDespatchEntry,@pIRNforProductionPlaning, @pIRNeightCastingHardness,@pIRNoneFurnaceLogSheet,@pIRNtwoFurnaceLogSheet,@pIRNsixPageone,@pIRNsixPagetwo,@pIRNnineRejectionEntry,@pDailyProductionSummary,@pmaterialIssue,@pIrnsevenDailyItemSummary,@pCastingMonth,@pDespatchReport,@pMonthStocktotalUnit",
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_userright_AddNew  @pEmployId,@pItemTypeMaster,@pMetalMaster,@pMetalGradeMaster,@pShiftMaster,@pProductionUnitMaster,@pStageProcessMaster,@pRejectionReasonMaster,@pItemMaster, @pCustomerMaster,@pEmployeeMaster,@pVendorMaster,@pChangePassword,@pHeatTreatment,@pDailyFoundryProduction,@pMeltingPlanning,@pMaterialPurchaseInward,@pOrderIRNForProductionPlaning, @pOtherMetalIssue,@pFuranceLogSheet,@pCastingHardness,@pRejectionEntry,@pDisposalEntry,@pDespatchEntry,@pIRNforProductionPlaning, @pIRNeightCastingHardness,@pIRNoneFurnaceLogSheet,@pIRNtwoFurnaceLogSheet,@pIRNsixPageone,@pIRNsixPagetwo,@pIRNnineRejectionEntry,@pDailyProductionSummary,@pmaterialIssue,@pIrnsevenDailyItemSummary,@pCastingMonth,@pDespatchReport,@pMonthStocktotalUnit",
                         returnValue, paramEmployId
                         , paramItemTypeMaster, paramMetalMaster, paramMetalGradeMaster, paramShiftMaster, paramProductionUnitMaster, paramStageProcessMaster, paramRejectionReasonMaster, paramItemMaster, paramCustomerMaster, paramEmployeeMaster, paramVendorMaster, paramChangePassword, paramHeatTreatment, paramDailyFoundryProduction, paramMeltingPlanning, paramMaterialPurchaseInward, paramOrderIRNForProductionPlaning, paramOtherMetalIssue, paramFuranceLogSheet, pCastingHardness, pRejectionEntry, pDisposalEntry, pDespatchEntry, pIRNforProductionPlaning, pIRNeightCastingHardness, pIRNoneFurnaceLogSheet, pIRNtwoFurnaceLogSheet, pIRNsixPageone, pIRNsixPagetwo, pIRNnineRejectionEntry,
                         pDailyProductionSummary, pmaterialIssue, pIrnsevenDailyItemSummary, pCastingMonth, pDespatchReport, MonthStocktotalUnit1);
@@ -153,13 +152,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pDespatchReport = new SqlParameter("pDespatchReport", DespatchReport);
             SqlParameter MonthStocktotalUnit1 = new SqlParameter("pMonthStocktotalUnit", MonthStocktotalUnit);
             SqlParameter paramId = new SqlParameter("pId", Id);
-            Database db = Database;
-            using (DbContextTransaction transaction = db.BeginTransaction())
+            using (DbContextTransaction transaction = Database.BeginTransaction())
             {
                 int k = 0;
                 try
                 {
-                    db.ExecuteSqlCommand("Exec @ReturnValue = Sp_userright_EditNew  @pId,@pEmployId,@pItemTypeMaster,@pMetalMaster,@pMetalGradeMaster,@pShiftMaster,@pProductionUnitMaster,@pStageProcessMaster,@pRejectionReasonMaster,@pItemMaster, @pCustomerMaster,@pEmployeeMaster,@pVendorMaster,@pChangePassword,@pHeatTreatment,@pDailyFoundryProduction,@pMeltingPlanning,@pMaterialPurchaseInward,@pOrderIRNForProductionPlaning, @pOtherMetalIssue,@pFuranceLogSheet,@pCastingHardness,@pRejectionEntry,@pDisposalEntry,@pDespatchEntry,@pIRNforProductionPlaning, @pIRNeightCastingHardness,@pIRNoneFurnaceLogSheet,@pIRNtwoFurnaceLogSheet,@pIRNsixPageone,@pIRNsixPagetwo,@pIRNnineRejectionEntry,@pDailyProductionSummary,@pmaterialIssue,@pIrnsevenDailyItemSummary,@pCastingMonth,@pDespatchReport,@pMonthStocktotalUnit",
+                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_userright_EditNew  @pId,@pEmployId,@pItemTypeMaster,@pMetalMaster,@pMetalGradeMaster,@pShiftMaster,@pProductionUnitMaster,@pStageProcessMaster,@pRejectionReasonMaster,@pItemMaster, @pCustomerMaster,@pEmployeeMaster,@pVendorMaster,@pChangePassword,@pHeatTreatment,@pDailyFoundryProduction,@pMeltingPlanning,@pMaterialPurchaseInward,@pOrderIRNForProductionPlaning, @pOtherMetalIssue,@pFuranceLogSheet,@pCastingHardness,@pRejectionEntry,@pDisposalEntry,@pDespatchEntry,@pIRNforProductionPlaning, @pIRNeightCastingHardness,@pIRNoneFurnaceLogSheet,@pIRNtwoFurnaceLogSheet,@pIRNsixPageone,@pIRNsixPagetwo,@pIRNnineRejectionEntry,@pDailyProductionSummary,@pmaterialIssue,@pIrnsevenDailyItemSummary,@pCastingMonth,@pDespatchReport,@pMonthStocktotalUnit",
                         returnValue, paramId, paramEmployId
                         , paramItemTypeMaster, paramMetalMaster, paramMetalGradeMaster, paramShiftMaster, paramProductionUnitMaster, paramStageProcessMaster, paramRejectionReasonMaster, paramItemMaster, paramCustomerMaster, paramEmployeeMaster, paramVendorMaster, paramChangePassword, paramHeatTreatment, paramDailyFoundryProduction, paramMeltingPlanning, paramMaterialPurchaseInward, paramOrderIRNForProductionPlaning, paramOtherMetalIssue, paramFuranceLogSheet, pCastingHardness, pRejectionEntry, pDisposalEntry, pDespatchEntry, pIRNforProductionPlaning, pIRNeightCastingHardness, pIRNoneFurnaceLogSheet, pIRNtwoFurnaceLogSheet, pIRNsixPageone, pIRNsixPagetwo, pIRNnineRejectionEntry,
                         pDailyProductionSummary, pmaterialIssue, pIrnsevenDailyItemSummary, pCastingMonth, pDespatchReport, MonthStocktotalUnit1);

@@ -77,13 +77,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pPin = new SqlParameter("pPin", Pin);
             SqlParameter pGSTNo = new SqlParameter("pGSTNo", GSTNo);
 
-            Database database = this.Database;
-            using (DbContextTransaction transaction = database.BeginTransaction())
+            using (DbContextTransaction transaction = this.Database.BeginTransaction())
             {
                 int retValue = 0;
                 try
                 {
-                    database.ExecuteSqlCommand("Exec @ReturnValue = Sp_VendorMaster_AddNew @pNameOfVendor,@pAddress,@pMobile,@pEmailId,@pWebsite,@pNameOfContactPerson,@pDesignation,@pContPersonEmailID,@pContPersonMobile,@pJobWork,@pItemName,@pIsActive,@pUserId,@pFinalYear,@pStatus,@pPin,@pGSTNo", ReturnValue, pNameOfVendor, pAddress, pMobile, pEmailId, pWebsite, pNameOfContactPerson, pDesignation, pContPersonEmailID, pContPersonMobile, pJobWork, pItemName, pIsActive, pUserId, pFinalYear, pStatus, pPin, pGSTNo);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_VendorMaster_AddNew @pNameOfVendor,@pAddress,@pMobile,@pEmailId,@pWebsite,@pNameOfContactPerson,@pDesignation,@pContPersonEmailID,@pContPersonMobile,@pJobWork,@pItemName,@pIsActive,@pUserId,@pFinalYear,@pStatus,@pPin,@pGSTNo", ReturnValue, pNameOfVendor, pAddress, pMobile, pEmailId, pWebsite, pNameOfContactPerson, pDesignation, pContPersonEmailID, pContPersonMobile, pJobWork, pItemName, pIsActive, pUserId, pFinalYear, pStatus, pPin, pGSTNo);
 
                     retValue = Convert.ToInt32(ReturnValue.Value);
                     if (retValue >= 0)
@@ -134,13 +133,12 @@ namespace SoldaFen.ContextClass
             SqlParameter pPin = new SqlParameter("pPin", Pin);
             SqlParameter pGSTNo = new SqlParameter("pGSTNo", GSTNo);
 
-            Database database = this.Database;
-            using (DbContextTransaction transaction = database.BeginTransaction())
+            using (DbContextTransaction transaction = this.Database.BeginTransaction())
             {
                 int retValue = 0;
                 try
                 {
-                    database.ExecuteSqlCommand("Exec @ReturnValue = Sp_VendorMaster_Edit @pVendor_Id,@pNameOfVendor,@pAddress,@pMobile,@pEmailId,@pWebsite,@pNameOfContactPerson,@pDesignation,@pContPersonEmailID,@pContPersonMobile,@pJobWork,@pItemName,@pIsActive,@pUserId,@pFinalYear,@pStatus,@pPin,@pGSTNo", ReturnValue, pVendor_Id, pNameOfVendor, pAddress, pMobile, pEmailId, pWebsite, pNameOfContactPerson, pDesignation, pContPersonEmailID, pContPersonMobile, pJobWork, pItemName, pIsActive, pUserId, pFinalYear, pStatus, pPin, pGSTNo);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_VendorMaster_Edit @pVendor_Id,@pNameOfVendor,@pAddress,@pMobile,@pEmailId,@pWebsite,@pNameOfContactPerson,@pDesignation,@pContPersonEmailID,@pContPersonMobile,@pJobWork,@pItemName,@pIsActive,@pUserId,@pFinalYear,@pStatus,@pPin,@pGSTNo", ReturnValue, pVendor_Id, pNameOfVendor, pAddress, pMobile, pEmailId, pWebsite, pNameOfContactPerson, pDesignation, pContPersonEmailID, pContPersonMobile, pJobWork, pItemName, pIsActive, pUserId, pFinalYear, pStatus, pPin, pGSTNo);
 
                     retValue = Convert.ToInt32(ReturnValue.Value);
                     if (retValue >= 0)
@@ -189,13 +187,12 @@ namespace SoldaFen.ContextClass
            
             SqlParameter pMobileNo = new SqlParameter("pMobileNo", MobileNo);
 
-            Database database = this.Database;
-            using (DbContextTransaction transaction = database.BeginTransaction())
+            using (DbContextTransaction transaction = this.Database.BeginTransaction())
             {
                 int retValue = 0;
                 try
                 {
-                    database.ExecuteSqlCommand("Exec @ReturnValue = Sp_VendorItemDetailMaster_AddNew @pItem,@pMobileNo", ReturnValue, pItem, pMobileNo);
+                    this.Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_VendorItemDetailMaster_AddNew @pItem,@pMobileNo", ReturnValue, pItem, pMobileNo);
 
                     retValue = Convert.ToInt32(ReturnValue.Value);
                     if (retValue >= 0)
