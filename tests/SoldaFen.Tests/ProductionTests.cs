@@ -41,12 +41,17 @@ namespace SoldaFen.Tests
             Assert.True((int)Jobs.Call(sheets, "Irntwo_Edit", irnTwo) >= 0, Jobs.Error(irnTwo));
             Jobs.Check<IFuranceLogSheetServices>(sheets.GetAllItemIRN2(items[0].ItemIRN2_ID, 0), "ItemIRN2_ID", items[0].ItemIRN2_ID, "Irntwo_Edit", irnTwo);
 
-            // The sheet's edit updates its item rows in place, every value under its own column.
+            // The sheet's edit updates its item rows in place, every value under its own column, and adds a
+            // sheet-IRN2 row whose Other1-4, Bunchweight and Carbon are left empty.
             items[1].Bunchweight = 42;
             items[1].Remarks = "re-weighed";
+            var row = ((List<FuranceLogSheetIRN2>)Jobs.Value(typeof(List<FuranceLogSheetIRN2>), "", 9))[0];
+            row.Other1 = row.Other2 = row.Other3 = row.Other4 = row.Carbon = null;
+            row.Bunchweight = 0;
             var edit = Jobs.Args<IFuranceLogSheetServices>("EditFuranceLogSheet", 4, "FuranceId", ids[1], "ListIRN2", new List<IRN2> { items[1] },
-                "ListSalesFuranceLogSheetIRN1", null, "ListSalesFuranceLogSheetIRN2", null);
+                "ListSalesFuranceLogSheetIRN1", null, "ListSalesFuranceLogSheetIRN2", new List<FuranceLogSheetIRN2> { row });
             Assert.True((int)Jobs.Call(sheets, "EditFuranceLogSheet", edit) >= 0, Jobs.Error(edit));
+            Assert.Contains("CuNo9", sheets.GetAllItemIRN2(0, ids[1]).Select(r => r.CUNo));
             var after = Assert.Single(sheets.GetAllItemIRN2(items[1].ItemIRN2_ID, 0));
             Assert.Equal(42, after.Bunchweight);
             Assert.Equal("re-weighed", after.Remarks);

@@ -657,7 +657,7 @@ namespace SoldaFen.ContextClass
                                     SqlParameter param27s = new SqlParameter("pSorelMetal", salesFuranceLogSheetIRN2.SorelMetal);
 
 
-                                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_FuranceLogSheetIRN2_AddNew @pFuranceId,@pHeatNo,@pCuNo, @pCRCScarp,@pRiser, @pFloorMetal,@pTurning,@pRejectionScarp,@pCarburiser,@pFesilicon,@pFeSiMagnesium,@pInnoculant,@pMsScrap,@pCooper,@pFeManganase,@pOtherMetal,@pChargeInKG,@pNikal,@pBoron,@pBismuthMetal,@pSorelMetal", rval2, param1s, param2s, param3s, param4s, param5s, param6s, param7s, param8s, param9s, param10s, param11s, param12s, param13s, param14s, param15s, param16s, param17s, param18s, param19s, param20s, param21s, param22s, param23s, param24s, param25s, param26s, param27s);
+                                    Database.ExecuteSqlCommand("Exec @ReturnValue = Sp_FuranceLogSheetIRN2_AddNew @pFuranceId,@pHeatNo,@pCuNo, @pCRCScarp,@pRiser, @pFloorMetal,@pTurning,@pRejectionScarp,@pCarburiser,@pFesilicon,@pFeSiMagnesium,@pInnoculant,@pMsScrap,@pCooper,@pFeManganase,@pOtherMetal,@pChargeInKG,@pNikal,@pBoron,@pBismuthMetal,@pSorelMetal", rval2, param1s, param2s, param3s, param4s, param5s, param6s, param7s, param8s, param9s, param10s, param11s, param12s, param13s, param14s, param15s, param16s, param17s, param24s, param25s, param26s, param27s);
 
                                     return_Value = Convert.ToInt32(rval2.Value);
                                     if (return_Value < 0)
