@@ -119,7 +119,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     retValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -12,7 +12,7 @@ namespace SoldaFen.ContextClass
     {
         public AnodiszingDbContext()
         {
-            System.Data.Entity.Database.SetInitializer<HardnessRecordDbContext>(null);
+            System.Data.Entity.Database.SetInitializer<AnodiszingDbContext>(null);
             this.Database.Connection.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
 
@@ -94,7 +94,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     retValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -149,7 +149,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     retValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -206,7 +206,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     retValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -266,7 +266,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     retValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

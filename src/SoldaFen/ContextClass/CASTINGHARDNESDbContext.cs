@@ -144,7 +144,7 @@ namespace SoldaFen.ContextClass
 
                 catch (System.Exception e)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ErrorNo = -1;
                     errorDesc = Convert.ToString(e.Message);
                 }
@@ -259,7 +259,7 @@ namespace SoldaFen.ContextClass
 
                 catch (System.Exception e)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ErrorNo = -1;
                     errorDesc = Convert.ToString(e.Message);
                 }
@@ -323,7 +323,7 @@ namespace SoldaFen.ContextClass
 
                 catch (System.Exception e)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ErrorNo = -1;
                     errorDesc = Convert.ToString(e.Message);
                 }
@@ -390,7 +390,7 @@ namespace SoldaFen.ContextClass
 
                 catch (System.Exception e)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ErrorNo = -1;
                     errorDesc = Convert.ToString(e.Message);
                 }

@@ -76,7 +76,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ret1 = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -139,7 +139,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ret1 = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -183,7 +183,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ret1 = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -245,7 +245,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ret1 = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -307,7 +307,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ret1 = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -350,7 +350,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     ret1 = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

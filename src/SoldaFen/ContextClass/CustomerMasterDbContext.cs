@@ -97,7 +97,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Trans.Rollback();
+                    if (Trans.UnderlyingTransaction.Connection != null) Trans.Rollback();
                     ret = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -163,7 +163,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Trans.Rollback();
+                    if (Trans.UnderlyingTransaction.Connection != null) Trans.Rollback();
                     ret = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -212,7 +212,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Trans.Rollback();
+                    if (Trans.UnderlyingTransaction.Connection != null) Trans.Rollback();
                     ret = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

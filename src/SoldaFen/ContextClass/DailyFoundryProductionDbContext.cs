@@ -97,7 +97,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    if (dbTran.UnderlyingTransaction.Connection != null) dbTran.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -166,7 +166,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    if (dbTran.UnderlyingTransaction.Connection != null) dbTran.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -238,7 +238,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    if (dbTran.UnderlyingTransaction.Connection != null) dbTran.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -302,7 +302,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    if (dbTran.UnderlyingTransaction.Connection != null) dbTran.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -362,7 +362,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    if (dbTran.UnderlyingTransaction.Connection != null) dbTran.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -413,7 +413,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    if (dbTran.UnderlyingTransaction.Connection != null) dbTran.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -467,7 +467,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    if (dbTran.UnderlyingTransaction.Connection != null) dbTran.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -512,7 +512,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    if (dbTran.UnderlyingTransaction.Connection != null) dbTran.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -89,7 +89,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -167,7 +167,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -211,7 +211,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -271,7 +271,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (dbContextTransaction.UnderlyingTransaction.Connection != null) dbContextTransaction.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

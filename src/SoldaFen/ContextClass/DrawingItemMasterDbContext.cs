@@ -71,7 +71,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -115,7 +115,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -84,7 +84,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -134,7 +134,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -225,7 +225,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

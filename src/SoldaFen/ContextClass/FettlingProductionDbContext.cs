@@ -75,7 +75,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -116,7 +116,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -162,7 +162,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -207,7 +207,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.UnderlyingTransaction.Connection != null) trans.Rollback();
                     ReturnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

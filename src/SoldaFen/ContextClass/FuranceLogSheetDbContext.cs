@@ -230,7 +230,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Transaction.Rollback();
+                    if (Transaction.UnderlyingTransaction.Connection != null) Transaction.Rollback();
                     return_Value = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -313,7 +313,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Transaction.Rollback();
+                    if (Transaction.UnderlyingTransaction.Connection != null) Transaction.Rollback();
                     return_Value = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -394,7 +394,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Transaction.Rollback();
+                    if (Transaction.UnderlyingTransaction.Connection != null) Transaction.Rollback();
                     return_Value = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -459,7 +459,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Transaction.Rollback();
+                    if (Transaction.UnderlyingTransaction.Connection != null) Transaction.Rollback();
                     return_Value = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -524,7 +524,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Transaction.Rollback();
+                    if (Transaction.UnderlyingTransaction.Connection != null) Transaction.Rollback();
                     return_Value = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -735,7 +735,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    Transaction.Rollback();
+                    if (Transaction.UnderlyingTransaction.Connection != null) Transaction.Rollback();
                     return_Value = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -81,7 +81,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -131,7 +131,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -184,7 +184,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -226,7 +226,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -278,7 +278,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -319,7 +319,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -370,7 +370,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -411,7 +411,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

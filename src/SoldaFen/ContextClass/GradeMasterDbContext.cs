@@ -68,7 +68,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -111,7 +111,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbTransaction.Rollback();
+                    if (DbTransaction.UnderlyingTransaction.Connection != null) DbTransaction.Rollback();
                     Res = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -83,7 +83,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbContextTransaction.Rollback();
+                    if (DbContextTransaction.UnderlyingTransaction.Connection != null) DbContextTransaction.Rollback();
                     pDocType = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -128,7 +128,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbContextTransaction.Rollback();
+                    if (DbContextTransaction.UnderlyingTransaction.Connection != null) DbContextTransaction.Rollback();
                     pDocType = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -171,7 +171,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbContextTransaction.Rollback();
+                    if (DbContextTransaction.UnderlyingTransaction.Connection != null) DbContextTransaction.Rollback();
                     pDocType = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -236,7 +236,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbContextTransaction.Rollback();
+                    if (DbContextTransaction.UnderlyingTransaction.Connection != null) DbContextTransaction.Rollback();
                     pDocType = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -82,7 +82,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbContextTransaction.Rollback();
+                    if (DbContextTransaction.UnderlyingTransaction.Connection != null) DbContextTransaction.Rollback();
                     pDocType = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -137,7 +137,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    DbContextTransaction.Rollback();
+                    if (DbContextTransaction.UnderlyingTransaction.Connection != null) DbContextTransaction.Rollback();
                     pDocType = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

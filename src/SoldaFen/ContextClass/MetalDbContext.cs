@@ -72,7 +72,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     returnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -117,7 +117,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     returnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -85,7 +85,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     returnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -142,7 +142,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     returnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -83,7 +83,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     returnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -139,7 +139,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     returnValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

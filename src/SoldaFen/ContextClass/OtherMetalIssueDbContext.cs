@@ -92,7 +92,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception exc)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     aa = -1;
                     errorDesc = Convert.ToString(exc.Message);
                 }
@@ -156,7 +156,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception exc)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     aa = -1;
                     errorDesc = Convert.ToString(exc.Message);
                 }

@@ -82,7 +82,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception exc)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     aa = -1;
                     errorDesc = Convert.ToString(exc.Message);
                 }
@@ -133,7 +133,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception exc)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     aa = -1;
                     errorDesc = Convert.ToString(exc.Message);
                 }

@@ -76,7 +76,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception exc)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     aa = -1;
                     errorDesc = Convert.ToString(exc.Message);
                 }
@@ -123,7 +123,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception exc)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     aa = -1;
                     errorDesc = Convert.ToString(exc.Message);
                 }

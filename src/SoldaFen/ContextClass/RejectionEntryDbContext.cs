@@ -101,7 +101,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception exc)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     aa = -1;
                     errorDesc = Convert.ToString(exc.Message);
                 }
@@ -171,7 +171,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception exc)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     aa = -1;
                     errorDesc = Convert.ToString(exc.Message);
                 }

@@ -62,7 +62,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -102,7 +102,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

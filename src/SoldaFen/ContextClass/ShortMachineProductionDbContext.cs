@@ -57,7 +57,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -94,7 +94,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -136,7 +136,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -177,7 +177,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    if (context.UnderlyingTransaction.Connection != null) context.Rollback();
                     result = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

@@ -99,7 +99,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception e)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     k = -1;
                     errorDesc = Convert.ToString(e.Message);
                 }
@@ -175,7 +175,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception e)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     k = -1;
                     errorDesc = Convert.ToString(e.Message);
                 }

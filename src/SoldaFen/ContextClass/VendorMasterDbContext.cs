@@ -98,7 +98,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     retValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -154,7 +154,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     retValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
@@ -208,7 +208,7 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (transaction.UnderlyingTransaction.Connection != null) transaction.Rollback();
                     retValue = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
